@@ -9,7 +9,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 repo=$PWD
 out=${BUILD_ROOT:-$repo}
-export MONO_IOMAP=all XDG_CONFIG_HOME="/Application Data" PATH="$repo/stubs/host:$PATH"
+export MONO_IOMAP=all XDG_CONFIG_HOME="/Application Data" PATH="/Windows:$PATH"
 
 bin() { if [ -n "${BUILD_ROOT:-}" ]; then echo "$BUILD_ROOT/bin/$1/Debug"; else echo "$repo/$2/bin/Debug"; fi; }
 app=$(bin LandeLio 002_LandeLio)
@@ -23,6 +23,7 @@ device() {
 	ln -sfn LandeLio "/Program Files/landelio"
 	ln -sf LandeLio.exe "/Program Files/LandeLio/landelio.exe"
 	ln -sf LandeLio.exe.config "/Program Files/LandeLio/landelio.exe.config"
+	cp -a stubs/host/. /Windows/
 	mono "$(bin RegistrySeed stubs/RegistrySeed)/RegistrySeed.exe"
 }
 
@@ -43,7 +44,7 @@ test)
 	tests=$(bin LandeLio.Tests tests/LandeLio.Tests)
 	runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 	set +e
-	mono "$runner" "$tests/LandeLio.Tests.dll" -noappdomain -parallel none | tee /tmp/xunit.log
+	mono "$runner" "$tests/LandeLio.Tests.dll" -noappdomain -noshadow -parallel none | tee /tmp/xunit.log
 	rc=${PIPESTATUS[0]}
 	sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\).*/\1 \2 \3/p' /tmp/xunit.log | tail -1 |
 		{ read -r t e f; echo "$((t - f)) passed, $((f + e)) failed"; }
