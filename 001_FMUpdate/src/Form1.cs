@@ -116,7 +116,7 @@ namespace FMUpdate
 		public Form1()
 		{
 			InitializeComponent();
-			oneInstance instance = new oneInstance(this);
+			OneInstance instance = new OneInstance(this);
 			if (instance.KillSwitch == true)
 			{
 				this.Close() ;
@@ -265,7 +265,7 @@ namespace FMUpdate
 			{
 				ProcessStartInfo startInfoLaunch = new ProcessStartInfo();
 				startInfoLaunch.UseShellExecute = false;
-				startInfoLaunch.FileName = exeFilename;
+				startInfoLaunch.FileName = System.IO.Path.GetFullPath(exeFilename);
 				Process.Start(startInfoLaunch);
 				return;
 			}

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using Resco.UIElements.CF;
 using Resco.Drawing;
 using System.Windows.Forms;
 

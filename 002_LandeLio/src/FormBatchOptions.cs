@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Resco.Controls.CommonControls;
 using Resco.Controls.MessageBox;
 using LandeLio;
 

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.IO;
-using Resco.Controls.CommonControls;
 using Resco.Controls.MessageBox;
 using Microsoft.Win32;
 using NetAPI;

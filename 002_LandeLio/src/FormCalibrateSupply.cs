@@ -2,9 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using Resco.MessageBox;
-using FMWinCECommonCode;
-using FMDataAccessLayer;
 namespace LandeLio
 {
  public partial class FormCalibrateSupply : Form
@@ -24,7 +21,7 @@ namespace LandeLio
    uiButtonCalibrateRightSupply.Text = LS.Get(LS.Str.CalibrateRightSupply); 
    uiButtonCancel.Text = LS.Get(LS.Str.Cancel); 
    //Old (one printer) format changes
-   if (FormMain.PrinterCount == FormMain.FMPrinterPresence.Single)
+   if (FormMain.PrinterCount == FormMain.PrinterType.SinglePrinter)
    {
     //Hide right printer
     this.uiButtonCalibrateRightSupply.Visible = false;
@@ -90,7 +87,7 @@ namespace LandeLio
   private void uiButtonCalibrateLeftSupply_Click(object sender, Resco.UIElements.UIMouseEventArgs e)
   {
    FormPrint print = new FormPrint();
-   print.Printer = FormMain.FMPrinter.Left;
+   print.Printer = 1;
    print.PrintOperation = FormPrint.Operation.Calibrate;
    print.UseManagerBackgroundGradient = true;
    print.ShowDialog();
@@ -102,7 +99,7 @@ namespace LandeLio
   private void uiButtonCalibrateRightSupply_Click(object sender, Resco.UIElements.UIMouseEventArgs e)
   {
    FormPrint print = new FormPrint();
-   print.Printer = FormMain.FMPrinter.Right;
+   print.Printer = 2;
    print.PrintOperation = FormPrint.Operation.Calibrate;
    print.UseManagerBackgroundGradient = true;
    print.ShowDialog();

@@ -84,7 +84,7 @@ namespace LandeLio
 		private void LoadUseFirstButtonDescription()
 		{
 			// Any language other than Primary falls through to the lang2 caption.
-			if (FormMain.OperatorLanguage == FormMain.OLanguage.Primary)
+			if (FormMain.OperatorLanguage == FormMain.OpLang.Primary)
 			{
 				uiButtonUseFirst.Text = FormMain.pd.GetUseFirstField("lang1_btn_name");
 			}

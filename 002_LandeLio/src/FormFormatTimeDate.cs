@@ -308,7 +308,7 @@ namespace LandeLio
         private void uiButtonCancel_Click(object sender, UIMouseEventArgs e)
         {
             // In wizard mode Cancel means Back. Nothing is saved on this path.
-            FMDialogResult = FMFormMode == FMFormMode.Normal ? FMDialogResult.Cancel : FMDialogResult.Back;
+            FMDialogResult = FMFormMode == FMFormMode.Normal ? FMDialogResult.Cancel : FMDialogResult.Previous;
             Close();
         }
 

@@ -8,7 +8,6 @@ using Resco.UIElements.Controls;
 using Resco.Drawing;
 using Seltara;
 using NetAPI;
-using Resco.Controls;
 using System.Drawing;
 using System.Collections.Generic;
 using Microsoft.Win32;
@@ -178,7 +177,7 @@ namespace LandeLio {
 			AppLog.Filename = LogFile;
 
 			// Determine process name currently executing
-			AppExeFolder = Assembly.GetExecutingAssembly().GetName().CodeBase;
+			AppExeFolder = new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath;
 
 			// Extract path for currently executing process
 			AppExeFolder = System.IO.Path.GetDirectoryName(AppExeFolder);
@@ -389,7 +388,7 @@ namespace LandeLio {
 				}
 
 				// handle employee ID
-				if (UserSettings.EmployeeLogin == UserSettings.EmployeeLoginEnum.None) {
+				if (UserSettings.EmployeeLogin == UserSettings.LoginType.None) {
 					// not prompting for employee login, make sure employee id if blank
 					EmployeeID = "";
 				} else if (string.IsNullOrEmpty(EmployeeID)) {

@@ -31,7 +31,7 @@ namespace LandeLio
         {
             InitializeComponent();
 
-            if (FormMain.OperatorLanguage == FormMain.LANG_Option.LANG1)
+            if (FormMain.OperatorLanguage == FormMain.OpLang.Primary)
                 langSelect = LS.Selector.Primary;
             else
                 langSelect = LS.Selector.Alternate;
@@ -157,7 +157,7 @@ namespace LandeLio
             // By default EmployeeLogin is false!
             //
 
-            if (!UserSettings.EmployeeLogin)
+            if (UserSettings.EmployeeLogin == UserSettings.LoginType.None)
                 uiButtonEmployeeLogout.Visible = false;
             else
             {
@@ -239,7 +239,7 @@ namespace LandeLio
 			formBatchSelect.FMBackground = FMStyle.FMBackground.Operator;
 			formBatchSelect.ShowDialog();
 
-			bool batchSelected = (formBatchSelect.FMDialogResult == FMStyle.FMDialogResult.OK);
+			bool batchSelected = (formBatchSelect.FMDialogResult == FMDialogResult.OK);
 			String batchName = formBatchSelect.BatchName;
 
 			formBatchSelect.Dispose();

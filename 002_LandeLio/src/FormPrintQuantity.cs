@@ -74,7 +74,7 @@ namespace LandeLio
             MaxQuantity = 100; // Default
             userSelectsPrinter = false;
             userSelectedPrinter = 1; // Default - single printer
-            if (FormMain.OperatorLanguage == FormMain.AvailableLanguages.Primary)
+            if (FormMain.OperatorLanguage == FormMain.OpLang.Primary)
             {
                 langSelect = LS.Selector.Primary;
             } else

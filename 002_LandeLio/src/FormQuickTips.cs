@@ -220,7 +220,7 @@ namespace LandeLio
             goHome = false;
 
             // Any operator language other than Primary uses the alternate strings.
-            if (FormMain.OperatorLanguage == FormMain.Language.Primary)
+            if (FormMain.OperatorLanguage == FormMain.OpLang.Primary)
             {
                 langSelect = LS.Selector.Primary;
             }
@@ -305,7 +305,7 @@ namespace LandeLio
             // sees Cancel.
             this.FMDialogResult = 
                 (this.FMFormMode == FMFormMode.Wizard) ? 
-                FMDialogResult.Back : FMDialogResult.Cancel;
+                FMDialogResult.Previous : FMDialogResult.Cancel;
             this.Close();
         }
 
@@ -313,7 +313,7 @@ namespace LandeLio
         {
             this.FMDialogResult =
                 (this.FMFormMode == FMFormMode.Wizard) ?
-                FMDialogResult.Continue : FMDialogResult.OK;
+                FMDialogResult.Next : FMDialogResult.OK;
             this.Close();
         }
 

@@ -42,7 +42,7 @@ namespace LandeLio
         private UIButton uiButtonCategory5;
         private UILabel uiLabelTime;
         private UILabel uiLabelStatus;
-        private Timer timer1;
+        private System.Windows.Forms.Timer timer1;
         private UIButton uiButtonCategory6;
         private FMStyle.FMBackground fmBackground;
         private bool disableEmptyButtons;
@@ -295,7 +295,7 @@ namespace LandeLio
             this.uiButtonCategory5 = new UIButton();
             this.uiLabelTime = new UILabel();
             this.uiLabelStatus = new UILabel();
-            this.timer1 = new Timer();
+            this.timer1 = new System.Windows.Forms.Timer();
             this.uiButtonCategory6 = new UIButton();
             this.uiElementPanelControl1.SuspendElementLayout();
             base.SuspendLayout();

@@ -241,7 +241,7 @@ namespace LandeLio {
 
                 // CodeBase holds the assembly's path. Its directory is the install folder, and the
                 // config files are read from its Config subfolder.
-                appExeFolder = Assembly.GetExecutingAssembly().GetName().CodeBase;
+                appExeFolder = new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath;
                 appExeFolder = Path.GetDirectoryName(appExeFolder);
                 configFolder = appExeFolder + "\\Config";
 

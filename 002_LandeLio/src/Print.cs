@@ -5,7 +5,7 @@ namespace LandeLio {
 		public static void UseFirst() {
 			FormPrintQuantity dlg = new FormPrintQuantity();
 			dlg.MaxQuantity = 200;
-			if(FormMain.PrinterCount == FormMain.PrinterType.OnePrinter) {
+			if(FormMain.PrinterCount == FormMain.PrinterType.SinglePrinter) {
 				dlg.UserSelectsPrinter = false;
 			} else {
 				dlg.UserSelectsPrinter = true;

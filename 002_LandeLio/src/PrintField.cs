@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Resco.Controls.OutlookControls;
 
-using fenmetix.Printer;
 using System.Windows.Forms.VisualStyles;
 using Microsoft.WindowsCE.Forms;
-using fenmetix;
 using Microsoft.Win32;
 
-using AMXNetAPI;
 
 namespace LandeLio
 {

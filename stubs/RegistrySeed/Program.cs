@@ -92,7 +92,7 @@ namespace RegistrySeed
             if (adapter != null)
             {
                 string tcpip = @"Comm\" + adapter.Name + @"\Parms\TcpIp";
-                Dword(tcpip, "EnableDHCP", 1);
+                Dword(tcpip, "EnableDHCP", 0);
                 foreach (string name in new string[] { "IpAddress", "Subnetmask", "DefaultGateway" })
                 {
                     Seed(Registry.LocalMachine, tcpip, name, new string[] { "0.0.0.0" }, RegistryValueKind.MultiString);

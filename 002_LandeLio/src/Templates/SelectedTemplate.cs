@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using Resco.UIElements;
 using Resco.Drawing;
-using FMWinCECommonCode;
 namespace LandeLio.Templates
 {
  public partial class SelectedTemplate : UIUserPanel
