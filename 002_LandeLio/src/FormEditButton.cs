@@ -539,6 +539,9 @@ namespace LandeLio {
 
 			// to facilitate iteration in methods where this is used, store the count
 			controlCount = labelButtonIdx;
+			// A format with no S2 field: the button mode goes below the last field.
+			if (firstS2ControlIndex == -1)
+				firstS2ControlIndex = controlCount;
 
 			// turn off the rest
 			for (; labelButtonIdx < labels.Count; labelButtonIdx++) {

@@ -529,6 +529,7 @@ namespace LandeLio {
 				uiButtonCategory4.Text = pd.GetCategoryField(3, "lang1_btn_name");
 				uiButtonCategory5.Text = pd.GetCategoryField(4, "lang1_btn_name");
 				uiButtonCategory6.Text = pd.GetCategoryField(5, "lang1_btn_name");
+				uiButtonUseFirst.Text = pd.GetUseFirstField("lang1_btn_name");
 			} else {
 				uiButtonCategory1.Text = pd.GetCategoryField(0, "lang2_btn_name");
 				uiButtonCategory2.Text = pd.GetCategoryField(1, "lang2_btn_name");
@@ -536,6 +537,7 @@ namespace LandeLio {
 				uiButtonCategory4.Text = pd.GetCategoryField(3, "lang2_btn_name");
 				uiButtonCategory5.Text = pd.GetCategoryField(4, "lang2_btn_name");
 				uiButtonCategory6.Text = pd.GetCategoryField(5, "lang2_btn_name");
+				uiButtonUseFirst.Text = pd.GetUseFirstField("lang2_btn_name");
 			}
 		}
 

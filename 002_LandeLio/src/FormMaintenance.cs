@@ -19,7 +19,7 @@ namespace LandeLio
     {
         public const string strThumbDrive = @"\USB Storage\";
         public static string strUserFolder = @"\Application Data\";
-        public static string strProdData = "ProdData.dat";
+        public static string strProdData = "proddata.dat";
 
         
         Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("System\\Versions");
@@ -85,7 +85,7 @@ namespace LandeLio
         {
             // The pattern is an exact name, so at most one file is found and the success message
             // shows at most once.
-            string[] files = Directory.GetFiles(strUserFolder, "ProdData.dat");
+            string[] files = Directory.GetFiles(strUserFolder, "proddata.dat");
 
             ArrayList fileList = new ArrayList();
 

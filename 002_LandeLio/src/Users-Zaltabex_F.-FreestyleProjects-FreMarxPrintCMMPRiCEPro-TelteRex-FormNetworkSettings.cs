@@ -846,8 +846,7 @@ namespace LandeLio
 							s[0] = uiButtonStaticIPAddress.Text;
 							// Always written as a single-element multi-string, even if it was read
 							// as a plain string. Registry value names are case-insensitive, so
-							// "IPAddress" replaces the "IpAddress" value read at load.
-							rKey.SetValue ("IPAddress", s);
+							rKey.SetValue ("IpAddress", s);
 							updated = true;
 						}
 			
