@@ -845,7 +845,7 @@ namespace LandeLio
 						{
 							s[0] = uiButtonStaticIPAddress.Text;
 							// Always written as a single-element multi-string, even if it was read
-							// as a plain string. Registry value names are case-insensitive, so
+							// as a plain string, under the name it is read by at load.
 							rKey.SetValue ("IpAddress", s);
 							updated = true;
 						}
