@@ -435,7 +435,7 @@ namespace LandeLio
             DocumentViewer
         };
 
-        private const string defLangFilename = "EN-US.LNG";   // This string MUST exist
+        private const string defLangFilename = "en-us.lng";   // This string MUST exist
         
         static string langPrimaryRootFilename;
         static string langPrimaryFullFilename;
