@@ -99,7 +99,7 @@ namespace Resco.Drawing
                 default: f.Alignment = StringAlignment.Center; f.LineAlignment = StringAlignment.Center; break;
             }
             if (ellipsis) f.Trimming = StringTrimming.EllipsisCharacter;
-            if (!wrap) f.FormatFlags |= StringFormatFlags.NoWrap;
+            if (!wrap) f.FormatFlags |= StringFormatFlags.NoWrap | (ellipsis ? 0 : StringFormatFlags.NoClip);
             return f;
         }
 

@@ -495,12 +495,11 @@ namespace Resco.UIElements
     public class UITabPage : UIPanel { }
 
     /// <summary>A panel made in the designer, used as a list row template.</summary>
-    public class UIUserPanel : UIPanel, IDisposable
+    public class UIUserPanel : UIPanel
     {
         public AutoScaleMode AutoScaleMode { get; set; }
         public void SuspendLayout() { }
         public void ResumeLayout() { Invalidate(); }
-        public void Dispose() { Dispose(true); }
         protected virtual void Dispose(bool disposing) { }
     }
 }
