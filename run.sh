@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # The device on this machine.
-#   ./run.sh test       build everything (native stand-ins included) and run the tests
+#   ./run.sh test       build everything (native stand-ins included) and run the tests (xunit.console options may follow)
 #   ./run.sh landelio   start LandeLio
 #   ./run.sh fmupdate   start the device's start program FMUpdate, which installs waiting CABs and starts LandeLio
 # The device's folders are laid out at / (Mono's MONO_IOMAP=all maps the Windows CE paths there); the program
@@ -44,7 +44,7 @@ test)
 	tests=$(bin LandeLio.Tests tests/LandeLio.Tests)
 	runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 	set +e
-	mono "$runner" "$tests/LandeLio.Tests.dll" -noappdomain -noshadow -parallel none | tee /tmp/xunit.log
+	mono "$runner" "$tests/LandeLio.Tests.dll" -noappdomain -noshadow -parallel none "${@:2}" | tee /tmp/xunit.log
 	rc=${PIPESTATUS[0]}
 	sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\).*/\1 \2 \3/p' /tmp/xunit.log | tail -1 |
 		{ read -r t e f; echo "$((t - f)) passed, $((f + e)) failed"; }
