@@ -44,9 +44,9 @@ test)
 	tests=$(bin LandeLio.Tests tests/LandeLio.Tests)
 	runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 	set +e
-	mono "$runner" "$tests/LandeLio.Tests.dll" -noappdomain -noshadow -parallel none "${@:2}" | tee /tmp/xunit.log
+	mono "$runner" "$tests/LandeLio.Tests.dll" -noappdomain -noshadow -parallel none "${@:2}" | tee "${TMPDIR:-/tmp}/xunit.log"
 	rc=${PIPESTATUS[0]}
-	sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\).*/\1 \2 \3/p' /tmp/xunit.log | tail -1 |
+	sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\).*/\1 \2 \3/p' "${TMPDIR:-/tmp}/xunit.log" | tail -1 |
 		{ read -r t e f; echo "$((t - f)) passed, $((f + e)) failed"; }
 	exit $rc
 	;;

@@ -158,8 +158,8 @@ namespace LandeLio
             FMStyle.Init(uiElementPanelControl1, FMStyle.FMBackground.Operator);
             uiButtonCancel.Text = LS.Get(LS.Str.Cancel);
             uiButtonOK.Text = LS.Get(LS.Str.OK);
-            uiListView1.DataTemplate.Font = new Font("Tahoma", 12F, FontStyle.Regular);
-            uiListView1.SelectedDataTemplate.Font = new Font("Tahoma", 12F, FontStyle.Bold);
+            uiListView1.DataTemplate.Font = new Font("Tahoma", 10F, FontStyle.Regular);
+            uiListView1.SelectedDataTemplate.Font = new Font("Tahoma", 10F, FontStyle.Bold);
             if (FolderDescription.Length == 0) FolderDescription = FolderName;
             uiLabelListDescription.Text = String.Format(LS.Get(LS.Str.FilesOnDrive), FileMask, FolderDescription);
             if (!Directory.Exists(FolderName))

@@ -161,8 +161,8 @@ namespace LandeLio
                 uiButtonAction.Text = LS.Get(VideoSelected ? LS.Str.PlayVideo : LS.Str.ViewFile);
             }
             uiButtonReturn.Text = LS.Get(LS.Str.Return);
-            uiListView1.DataTemplate.Font = new Font("Tahoma", 12F, FontStyle.Regular);
-            uiListView1.SelectedDataTemplate.Font = new Font("Tahoma", 12F, FontStyle.Bold);
+            uiListView1.DataTemplate.Font = new Font("Tahoma", 10F, FontStyle.Regular);
+            uiListView1.SelectedDataTemplate.Font = new Font("Tahoma", 10F, FontStyle.Bold);
             string[] filter = VideoSelected ? videoFilter : documentFilter;
             uiLabelListDescription.Text = String.Format(LS.Get(LS.Str.FilesOnDrive), String.Join(", ", filter), LS.Get(LS.Str.SDCard));
             LoadList();
