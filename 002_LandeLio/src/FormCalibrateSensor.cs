@@ -78,7 +78,7 @@ namespace LandeLio
 
             if (File.Exists(quickTipFile))
             {
-                Bitmap bmp = new Bitmap(quickTipFile);
+                Bitmap bmp = new Bitmap(System.IO.Path.GetFullPath(quickTipFile));
                 uiImage1.Image = bmp;
                 int imageWidth;
                 int imageHeight;

@@ -46,7 +46,7 @@ namespace LandeLio
    if (!File.Exists(imageFile)) imageFile = configFolderName + @"en-us\" + configFileName;
    if (File.Exists(imageFile))
    {
-    Bitmap background = new Bitmap(imageFile);
+    Bitmap background = new Bitmap(System.IO.Path.GetFullPath(imageFile));
     uiImage1.Image = background;
     //Resize if the picture is too large
     int imageWidth; 

@@ -299,7 +299,7 @@ namespace LandeLio {
         private void LoadOEMLogo() {
             string oemLogoFile = configFolder + "\\oemlogo.bmp";
             if (File.Exists(oemLogoFile)) {
-                Image img = new Bitmap(oemLogoFile);
+                Image img = new Bitmap(System.IO.Path.GetFullPath(oemLogoFile));
                 uiImageSplashTelteRex.Image = img;
                 // Sizes the element to the bitmap so LocateOEMControls works with the logo's real
                 // height, not the designer's 88.

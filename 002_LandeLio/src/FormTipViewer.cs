@@ -216,7 +216,7 @@ namespace LandeLio
             // If neither file exists, the previous picture and its placement stay on screen.
             if (File.Exists(fileNameFull))
             {
-                Bitmap tempBitmap = new Bitmap(fileNameFull);
+                Bitmap tempBitmap = new Bitmap(System.IO.Path.GetFullPath(fileNameFull));
                 uiImage1.Image = (Image)tempBitmap;
 
                 // figure routine for centering
