@@ -520,10 +520,7 @@ namespace LandeLio
             if ( (langSelect == Selector.Primary && langPrimaryRootFilename != defLangFilename) ||
                  (langSelect == Selector.Alternate && langAlternateRootFilename != defLangFilename))
             {
-                // Only a root filename spelled exactly "EN-US.LNG" skips this lookup, because the
-                // comparison above is ordinal and case-sensitive. The lowercase name set by
-                // LoadLanguage's fallback still reaches it. Each call rescans the default file
-                // from its first line.
+                // Each call rescans the default file from its first line.
                 if (FetchDefaultString(stringID, out strVal))
                 {
                     return strVal;
@@ -809,7 +806,7 @@ namespace LandeLio
 
 		    strVal = "";
 
-			// Opened outside the try. If EN-US.LNG is missing, Get throws for any string absent
+			// Opened outside the try. If en-us.lng is missing, Get throws for any string absent
 			// from the selected language instead of returning the "String n" text.
 			StreamReader sr = new StreamReader(filename, System.Text.Encoding.UTF8);
 
