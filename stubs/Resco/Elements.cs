@@ -91,8 +91,11 @@ namespace Resco.UIElements
 
         public void Refresh() { Invalidate(); }
 
+        internal static bool binding;   // a list binding its template rows while it paints
+
         internal void Invalidate()
         {
+            if (binding) return;
             UIElementControl c = Host;
             if (c != null && c.IsHandleCreated && !c.IsDisposed) c.Invalidate();
         }

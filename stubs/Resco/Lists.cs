@@ -108,7 +108,7 @@ namespace Resco.UIElements
                 t.PaintFrame(g, row, t.BackColor, t.BackgroundGradient);
                 if (t.Children.Count == 0)
                     Painter.Text(g, data[i], t.Font, t.ForeColor, t.Padding.Shrink(row), Alignment.MiddleLeft, true, false);
-                t.Bind(data[i]);
+                binding = true; t.Bind(data[i]); binding = false;
                 foreach (UIElement c in t.Children)
                     if (c.Visible) c.Paint(g, Offset(c.Place(row.Size), row.Location));
             }
