@@ -58,8 +58,9 @@ landelio|fmupdate)
 	if [ "$1" = fmupdate ]; then mono "$launcher/FMUpdate.exe"; else mono "/Program Files/LandeLio/LandeLio.exe"; fi
 	# A reset of the device (SetSystemPowerState) ends the program and leaves /Windows/reset.request:
 	# the device then boots into its start program again, once every program of the device has ended.
+	group=$(ps -o pgid= $$ | tr -d ' ')
 	while :; do
-		while pgrep -f "mono .*(LandeLio|landelio|FMUpdate)\.exe" >/dev/null; do sleep 1; done
+		while pgrep -g "$group" -f "mono.*\.exe" >/dev/null; do sleep 1; done
 		[ -e /Windows/reset.request ] || break
 		rm -f /Windows/reset.request
 		mono "$launcher/FMUpdate.exe"

@@ -185,8 +185,12 @@ namespace LandeLio.Tests
 			answers.Clear();
 			seen.Clear();
 			Messages.Clear();
-			foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+			foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) {
+				// Closing stops FormMain's folder watch, whose callback would otherwise reach a disposed form.
+				if (f is FormMain)
+					f.Close();
 				f.Dispose();
+			}
 		}
 	}
 }
