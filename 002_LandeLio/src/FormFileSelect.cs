@@ -111,7 +111,7 @@ namespace LandeLio
             try
             {
                 dir = new DirectoryInfo(FolderName);
-                files = dir.GetFiles(FileMask);
+                files = Array.FindAll(dir.GetFiles(), f => f.Name.EndsWith(FileMask.Substring(FileMask.LastIndexOf('*') + 1), StringComparison.OrdinalIgnoreCase));
             }
             catch
             {

@@ -843,7 +843,7 @@ namespace LandeLio
 						// IP ADDRESS
 						if (uiButtonStaticIPAddress.Text != this.registryIPAddress)
 						{
-							s[0] = uiButtonStaticIPAddress.Text;
+							s = new string[] { uiButtonStaticIPAddress.Text };
 							// Always written as a single-element multi-string, even if it was read
 							// as a plain string, under the name it is read by at load.
 							rKey.SetValue ("IpAddress", s);
@@ -853,7 +853,7 @@ namespace LandeLio
 						// SUBNET MASK
 						if (uiButtonStaticSubnetMask.Text != this.registrySubnetMask)
 						{
-							s[0] = uiButtonStaticSubnetMask.Text;
+							s = new string[] { uiButtonStaticSubnetMask.Text };
 							rKey.SetValue ("Subnetmask", s);
 							updated = true;
 						}
@@ -861,7 +861,7 @@ namespace LandeLio
 						// DEFAULT GATEWAY
 						if (uiButtonStaticDefaultGateway.Text != this.registryDefaultGateway)
 						{
-							s[0] = uiButtonStaticDefaultGateway.Text;
+							s = new string[] { uiButtonStaticDefaultGateway.Text };
 							rKey.SetValue ("DefaultGateway", s);
 							updated = true;
 						}
@@ -878,12 +878,12 @@ namespace LandeLio
 							}
 							else if (uiButtonStaticPrimaryDNS.Text.Length == 0)
 							{
-								s[0] = uiButtonStaticSecondaryDNS.Text;
+								s = new string[] { uiButtonStaticSecondaryDNS.Text };
 								rKey.SetValue ("DNS", s);
 							}
 							else if (uiButtonStaticSecondaryDNS.Text.Length == 0)
 							{
-								s[0] = uiButtonStaticPrimaryDNS.Text;
+								s = new string[] { uiButtonStaticPrimaryDNS.Text };
 								rKey.SetValue ("DNS", s);
 							}
 							else 

@@ -157,7 +157,7 @@ namespace LandeLio.Tests
 						Action<Form> act = answers[i].Value;
 						answers.RemoveAt(i);
 						seen[f] = DateTime.MaxValue;
-						act(f);
+						f.BeginInvoke(act, f);   // outside this tick, so a screen the answer opens is answered too
 					} else if (IsMessageBox(f) && DateTime.Now - seen[f] > TimeSpan.FromSeconds(3)) {
 						// A message box no test expects is noted and closed, so that it fails the test rather than hangs it.
 						Messages.Add("unexpected: " + string.Join(" ", f.Controls.OfType<Label>().Select(l => l.Text)));
@@ -185,10 +185,9 @@ namespace LandeLio.Tests
 			answers.Clear();
 			seen.Clear();
 			Messages.Clear();
+			// Closing first stops FormMain's folder watch, whose callback would otherwise reach a disposed form.
 			foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) {
-				// Closing stops FormMain's folder watch, whose callback would otherwise reach a disposed form.
-				if (f is FormMain)
-					f.Close();
+				f.Close();
 				f.Dispose();
 			}
 		}
