@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using LandeLio;
 using Resco.UIElements;
 using Seltara;
@@ -21,19 +22,15 @@ namespace LandeLio.Tests
 			UITabPanel tabs = Ui.Get<UITabPanel>(main, "uiTabPanel1");
 			Assert.Equal(System.Math.Min(6, CustomConfig.ButtonsPerCategory / 16), tabs.TabPages.Cast<UITabPage>().Count());
 
-			// The device starts again, now with product data of its own.
-			main.Close();
-			WriteProductData("Meats", "Beef", "Brisket");
-			main = new FormMain();
-			main.Show();
-			Ui.Pump();
+			main = StartWith("Meats", "Beef", "Brisket");
+			UserSettings.EmployeeLogin = UserSettings.LoginType.None;
+			Activate(main);
 			Assert.Equal("Meats", Ui.Get<UIButton>(main, "uiButtonCategory1").Text);
 			tabs = Ui.Get<UITabPanel>(main, "uiTabPanel1");
 			Assert.Equal("Beef", tabs.TabPages[0].Text);
 			Assert.Equal("Brisket", tabs.TabPages[0].Children.OfType<UIButton>().First().Text);
 			Assert.False(Ui.Get<UIButton>(main, "uiButtonLang").Visible);
 			string clock = Ui.Get<UILabel>(main, "uiLabelTime").Text;
-			Console.WriteLine("CLOCK [" + clock + "] " + UserSettings.DateTimeFormatString(UserSettings.TFSMode.WithSeconds));
 			DateTime shown = DateTime.ParseExact(clock, UserSettings.DateTimeFormatString(UserSettings.TFSMode.WithSeconds), CultureInfo.CurrentCulture);
 			Assert.InRange((TimeAPI.Now - shown).TotalSeconds, -1, 5);
 
@@ -83,21 +80,16 @@ namespace LandeLio.Tests
 		[Fact]
 		public void EmployeeLoginAsksForAnIdAndTheLanguageButtonShowsAlternateNames()
 		{
-			FormMain main = Device.Start();
-			WriteProductData("Meats", "Beef", "Brisket", "Viandes", "Boeuf");
-			Ui.Pump(1000);
-			UserSettings.EmployeeLogin = UserSettings.LoginType.Simple;
+			FormMain main = StartWith("Meats", "Beef", "Brisket", "Viandes", "Boeuf");
 			UserSettings.AlternateButtonNames = true;
 
-			// Back from the operator tools, the screen asks for the employee ID; one letter is too short.
-			Ui.When<FormPrintModeTools>(tools => Ui.Tap(tools, "uiButtonReturn"));
+			// Employee login is on from the factory; one letter is too short for an ID.
 			Ui.When<FormKeyboard>(k => {
 				Ui.Answer();
 				Enter(k, "7");
 				Enter(k, "42");
 			});
-			Ui.Tap(main, "uiButtonOptionMenu");
-			Ui.Pump(500);
+			Activate(main);
 			Assert.Equal("42", FormMain.EmployeeID);
 			Assert.EndsWith(" 42", Ui.Get<UILabel>(main, "uiLabelEmployeeID").Text);
 			Assert.Contains("2", Ui.Messages.Single());
@@ -107,6 +99,15 @@ namespace LandeLio.Tests
 			Assert.Equal("Boeuf", Ui.Get<UITabPanel>(main, "uiTabPanel1").TabPages[0].Text);
 			Ui.Tap(main, "uiButtonLang");
 			Assert.Equal("Meats", Ui.Get<UIButton>(main, "uiButtonCategory1").Text);
+
+			// With employee login off nobody is asked and no ID is kept.
+			UserSettings.EmployeeLogin = UserSettings.LoginType.None;
+			UserSettings.AlternateButtonNames = false;
+			Ui.When<FormKeyboard>(k => Enter(k, "99"));
+			Activate(main);
+			Assert.Equal("", FormMain.EmployeeID);
+			Assert.Equal("", Ui.Get<UILabel>(main, "uiLabelEmployeeID").Text);
+			Assert.False(Ui.Get<UIButton>(main, "uiButtonLang").Visible);
 			Ui.CloseAll();
 		}
 
@@ -194,6 +195,25 @@ namespace LandeLio.Tests
 			UserSettings.ResetClass();
 			Assert.Equal("4321", UserSettings.ManagerPassword);
 			Device.Clean();
+		}
+
+		/// <summary>Starts the device again, now with product data of its own.</summary>
+		static FormMain StartWith(string category, string tab, string product, string altCategory = "", string altTab = "")
+		{
+			Device.Start().Close();
+			WriteProductData(category, tab, product, altCategory, altTab);
+			FormMain main = new FormMain();
+			main.Show();
+			Ui.Pump();
+			return main;
+		}
+
+		/// <summary>Raises the screen's Activated event, as a window manager does when the screen comes to the front
+		/// (a bare Xvfb has none, so Mono never raises it).</summary>
+		internal static void Activate(Form form)
+		{
+			typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
+			Ui.Pump();
 		}
 
 		/// <summary>Writes product data with names in both languages for the first category, tab and product.</summary>
