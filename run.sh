@@ -4,7 +4,7 @@
 #   ./run.sh landelio   start LandeLio
 #   ./run.sh fmupdate   start the device's start program FMUpdate, which installs waiting CABs and starts LandeLio
 # The device's folders are laid out at / (Mono's MONO_IOMAP=all maps the Windows CE paths there); the program
-# shows on $DISPLAY, or on an Xvfb of its own when none is set.
+# shows on $DISPLAY, or on an Xvfb of its own (with a window manager) when none is set.
 set -euo pipefail
 cd "$(dirname "$0")"
 repo=$PWD
@@ -32,6 +32,8 @@ display() {
 		export DISPLAY=:77
 		Xvfb :77 -screen 0 800x480x24 >/dev/null 2>&1 &
 		sleep 1
+		# A window manager, as the device has: the product screen is activated again when a screen closes.
+		[ "${1:-}" != wm ] || matchbox-window-manager -use_titlebar no >/dev/null 2>&1 &
 	fi
 }
 
@@ -52,7 +54,7 @@ test)
 	;;
 landelio|fmupdate)
 	[ -e "$app/LandeLio.exe" ] || { build 002_LandeLio/LandeLio.csproj; build 001_FMUpdate/FMUpdate.csproj; build stubs/RegistrySeed/RegistrySeed.csproj; }
-	display
+	display wm
 	device
 	rm -f /Windows/reset.request
 	if [ "$1" = fmupdate ]; then mono "$launcher/FMUpdate.exe"; else mono "/Program Files/LandeLio/LandeLio.exe"; fi
