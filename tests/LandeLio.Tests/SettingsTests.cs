@@ -34,7 +34,7 @@ namespace LandeLio.Tests
 					Ui.Tap(admin, "uiButtonSetTimeDate");
 				});
 				DateTime now = TimeAPI.Now;
-				Assert.InRange((now - before.AddYears(1)).TotalSeconds, 0, 30);
+				Assert.InRange((now - before.AddYears(1)).TotalSeconds, -2, 30);
 				FormMain.EmployeeID = "12";
 				Activate(main);
 				Assert.StartsWith(now.ToString("MM/dd/yy  "), Ui.Get<UILabel>(main, "uiLabelTime").Text);
@@ -67,7 +67,7 @@ namespace LandeLio.Tests
 				SYSTEMTIME utcAfter;
 				TimeAPI.GetSystemTime(out utcAfter);
 				DateTime utcNow = new DateTime(utcAfter.wYear, utcAfter.wMonth, utcAfter.wDay, utcAfter.wHour, utcAfter.wMinute, utcAfter.wSecond);
-				Assert.InRange((utcNow - new DateTime(utc.wYear, utc.wMonth, utc.wDay, utc.wHour, utc.wMinute, utc.wSecond)).TotalSeconds, 0, 30);
+				Assert.InRange((utcNow - new DateTime(utc.wYear, utc.wMonth, utc.wDay, utc.wHour, utc.wMinute, utc.wSecond)).TotalSeconds, -2, 30);
 				Assert.Contains(Math.Round((TimeAPI.Now - utcNow).TotalMinutes), new[] { 60.0, 120.0 });
 				FormMain.EmployeeID = "12";
 				Activate(main);

@@ -41,6 +41,7 @@ namespace LandeLio.Tests
 		public void SplashShowsBrandingThenTheProductScreenAndASecondCopyDoesNotStart()
 		{
 			Device.Start().Close();
+			WriteProductData("Meats", "Beef", "Brisket");
 			string cfg = Device.ExeFolder + "/Config/telterex.cfg";
 			string saved = File.ReadAllText(cfg);
 			try {
@@ -67,7 +68,7 @@ namespace LandeLio.Tests
 				splash.Show();
 				for (int i = 0; i < 100 && !splash.IsDisposed; i++)
 					Ui.Pump();
-				Assert.Equal(FormMain.pd.GetCategoryField(0, "lang1_btn_name"), category);
+				Assert.Equal("Meats", category);
 				Assert.True(splash.IsDisposed);
 			}
 			finally {

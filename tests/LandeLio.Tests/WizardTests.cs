@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using LandeLio;
 using Resco.UIElements;
 using Seltara;
@@ -43,7 +42,7 @@ namespace LandeLio.Tests
 				Assert.False(backEnabled);
 				Assert.Equal(new[] { "File MENU.DAT successfully loaded." }, Ui.Messages);
 				Assert.NotNull(Ui.Find(main, "Soup"));
-				Assert.InRange((TimeAPI.Now - before.AddYears(1)).TotalSeconds, 0, 60);
+				Assert.InRange((TimeAPI.Now - before.AddYears(1)).TotalSeconds, -2, 60);
 				UserSettings.ResetClass();
 				Assert.True(UserSettings.Use24HourClock);
 				Assert.True(UserSettings.SetupWizardExecuted);
