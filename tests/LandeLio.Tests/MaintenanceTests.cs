@@ -42,7 +42,7 @@ namespace LandeLio.Tests
 			FormMaintenance maintenance = Open();
 			int touch = Count(CoreLog, "TouchCalibrate");
 
-			PrintTests.WhenOuter<FormDiagnosticLabels>(d => {
+			Ui.When<FormDiagnosticLabels>(d => {
 				Ui.Tap(d, "uiButtonVersionInfo");
 				Ui.Tap(d, "uiButtonRightPrinter");
 				Ui.Tap(d, "uiButtonNetworkInfo");
@@ -51,9 +51,9 @@ namespace LandeLio.Tests
 				Ui.Tap(d, "uiButtonReturn");
 			});
 			Ui.Tap(maintenance, "uiButtonPrintDiagnosticsLabels");
-			PrintTests.WhenOuter<FormCalibrateSupply>(c => Ui.Tap(c, "uiButtonCalibrateRightSupply"));
+			Ui.When<FormCalibrateSupply>(c => Ui.Tap(c, "uiButtonCalibrateRightSupply"));
 			Ui.Tap(maintenance, "uiButtonCalibrateSupply");
-			PrintTests.WhenOuter<FormCalibrateSensor>(c => { Ui.Answer(); Ui.Tap(c, "uiButtonCalibrateLeftSensor"); });
+			Ui.When<FormCalibrateSensor>(c => { Ui.Answer(); Ui.Tap(c, "uiButtonCalibrateLeftSensor"); });
 			Ui.Tap(maintenance, "uiButtonCalibrateSensor");
 			Ui.Answer();
 			Ui.Tap(maintenance, "uiButtonCopyToUSB");

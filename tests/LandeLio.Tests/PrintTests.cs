@@ -40,12 +40,6 @@ namespace LandeLio.Tests
 			Ui.Tap(Ui.Find(main, product));
 		}
 
-		/// <summary>Ui.When, but the answer runs after the answering timer's tick, so the modal screens it opens can be answered too.</summary>
-		internal static void WhenOuter<T>(Action<T> answer) where T : System.Windows.Forms.Form
-		{
-			Ui.When<T>(f => f.BeginInvoke((Action)(() => answer(f))));
-		}
-
 		static int Count(string text, string what) { return Regex.Matches(text, Regex.Escape(what)).Count; }
 
 		static string Lines(params string[] lines) { return string.Join("\n", lines) + "\n"; }
@@ -70,7 +64,7 @@ namespace LandeLio.Tests
 			FormMain main = Device.Start();
 			Clock.Set(Prep);
 			FormMain.pd.SetUseFirstField("use_first", "Thaw Chicken Wings");
-			WhenOuter<FormPrintModeTools>(t => {
+			Ui.When<FormPrintModeTools>(t => {
 				Ui.When<FormPrintQuantity>(f => { Ui.Tap(f, "uiButton2"); Ui.Tap(f, "uiButtonEnter"); });
 				Ui.Tap(t, "uiButtonUseFirst");
 				Ui.Tap(t, "uiButtonReturn");
@@ -139,7 +133,7 @@ namespace LandeLio.Tests
 			File.WriteAllText(Clock.NetApiIni, "PrinterCount=2\n");
 			FormMain main = StartWithProduct("lang1_btn_name", "Chicken", "exp1", "120", "use_thru", "Use by");
 			UserSettings.AllowExpirationOverride = true;
-			WhenOuter<FormPrintQuantity>(f => {
+			Ui.When<FormPrintQuantity>(f => {
 				Ui.When<FormSelectTimeDate>(t => { t.Value = new DateTime(2026, 3, 6, 9, 30, 0); Ui.Tap(t, "uiButtonOK"); });
 				Ui.Tap(f, "uiButtonUseBy");
 				Ui.Tap(f, "uiButtonRightPrinter");
