@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
-using System.Windows.Forms;
 using LandeLio;
 using Resco.UIElements;
 using Xunit;
@@ -177,7 +176,7 @@ namespace LandeLio.Tests
 			Ui.CloseAll();
 		}
 
-		// A clean device with one product a name (and its other-language name A1, A2, ...) in the first category.
+		// A clean device whose first category holds the given products (other-language names A1, A2, ...).
 		static FormMain Start(params string[] products)
 		{
 			FormMain main = Device.Start();
