@@ -13,7 +13,6 @@ namespace LandeLio.Tests
 		const string Usb = "/USB Storage";
 		const string CoreLog = "/Windows/coredll.log";
 		const string ResetRequest = "/Windows/reset.request";
-		const string ResetChild = "LANDELIO_TESTS_RESET_CHILD";
 
 		FormMain main;
 
@@ -103,7 +102,7 @@ namespace LandeLio.Tests
 		public void FactoryResetAsksFirstThenDeletesTheDataAndRestarts()
 		{
 			string batch = Device.AppData + "/Lunch.bch";
-			if (Environment.GetEnvironmentVariable(ResetChild) != null) {
+			if (Device.InChild) {
 				// In the child process: the reset ends the process as the device restarts.
 				FormMaintenance reset = Open();
 				File.WriteAllText(batch, "");
@@ -122,16 +121,7 @@ namespace LandeLio.Tests
 			main.Close();
 			Ui.CloseAll();
 			File.Delete(ResetRequest);
-			ProcessStartInfo child = new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" -noappdomain -method {2}.{3}",
-				Assembly.GetEntryAssembly().Location, GetType().Assembly.Location, GetType().FullName, MethodBase.GetCurrentMethod().Name)) {
-				UseShellExecute = false, RedirectStandardOutput = true
-			};
-			child.EnvironmentVariables[ResetChild] = "1";
-			string output;
-			using (Process process = Process.Start(child)) {
-				output = process.StandardOutput.ReadToEnd();
-				process.WaitForExit();
-			}
+			string output = Device.RunInChild(GetType(), MethodBase.GetCurrentMethod().Name);
 			try {
 				Assert.True(File.Exists(ResetRequest), output);
 				Assert.False(File.Exists(FormMain.ProdDataFile) || File.Exists(FormMain.UserSettingsFile) || File.Exists(batch), output);

@@ -134,7 +134,7 @@ namespace LandeLio.Tests
 		public void StaticAddressesGoToTheAdapterKeyAndTheDeviceRestarts()
 		{
 			// OK restarts the device, which ends the program; so the screens run in a second test process.
-			if (Environment.GetEnvironmentVariable("LANDELIO_TESTS_RESTART") != null) {
+			if (Device.InChild) {
 				FormMain main = Device.Start();
 				InSystemSettings(main, menu => {
 					Ui.When<FormNetworkSettings>(net => {
@@ -159,17 +159,8 @@ namespace LandeLio.Tests
 			try {
 				TcpIp(path, new[] { "EnableDHCP", "DNS" }, new object[] { 1, null });
 				File.Delete("/Windows/reset.request");
-				System.Diagnostics.ProcessStartInfo start = new System.Diagnostics.ProcessStartInfo(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName,
-					string.Format("\"{0}\" \"{1}\" -noappdomain -noshadow -method {2}.{3}", Environment.GetCommandLineArgs()[0], typeof(SettingsTests).Assembly.Location,
-						typeof(SettingsTests).FullName, MethodBase.GetCurrentMethod().Name));
-				start.UseShellExecute = false;
-				start.RedirectStandardOutput = true;
-				start.EnvironmentVariables["LANDELIO_TESTS_RESTART"] = "1";
-				using (System.Diagnostics.Process child = System.Diagnostics.Process.Start(start)) {
-					string output = child.StandardOutput.ReadToEnd();
-					child.WaitForExit();
-					Assert.True(File.Exists("/Windows/reset.request"), output);
-				}
+				string output = Device.RunInChild(typeof(SettingsTests), MethodBase.GetCurrentMethod().Name);
+				Assert.True(File.Exists("/Windows/reset.request"), output);
 				Assert.Equal(new object[] { 0, new[] { "10.0.0.25" }, new[] { "255.255.255.0" }, new[] { "10.0.0.1" }, new[] { "10.0.0.2" } }, TcpIp(path, names, null));
 			} finally {
 				File.Delete("/Windows/reset.request");

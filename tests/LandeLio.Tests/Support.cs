@@ -3,6 +3,7 @@
 // that ./run.sh lays out at / (MONO_IOMAP=all, XDG_CONFIG_HOME=/Application Data).
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -51,6 +52,25 @@ namespace LandeLio.Tests
 			main.Show();
 			Ui.Pump();
 			return main;
+		}
+
+		const string Child = "LANDELIO_TESTS_CHILD";
+
+		/// <summary>True in the second process that RunInChild starts.</summary>
+		public static bool InChild { get { return Environment.GetEnvironmentVariable(Child) != null; } }
+
+		/// <summary>Runs a test again in a second process, where a device restart may end it, and gives back what it printed.</summary>
+		public static string RunInChild(Type test, string method)
+		{
+			ProcessStartInfo start = new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" -noappdomain -noshadow -method {2}.{3}",
+				Assembly.GetEntryAssembly().Location, test.Assembly.Location, test.FullName, method)) { UseShellExecute = false, RedirectStandardOutput = true };
+			start.EnvironmentVariables[Child] = "1";
+			using (Process child = Process.Start(start)) {
+				System.Threading.Tasks.Task<string> output = child.StandardOutput.ReadToEndAsync();
+				if (!child.WaitForExit(120000))
+					child.Kill();
+				return output.Result;
+			}
 		}
 
 		public static string Printed(int printer = 1)

@@ -11,7 +11,7 @@ namespace LandeLio.Tests
 {
 	public class UsbTests
 	{
-		const string Usb = "/USB Storage", Sd = "/Storage Card", Child = "LANDELIO_TEST_CHILD";
+		const string Usb = "/USB Storage", Sd = "/Storage Card";
 
 		/// <summary>Opens the USB update screen from the admin tools; the answer works in it and returns.</summary>
 		static void UsbUpdate(FormMain main, Action<FormUSBUpdate> answer)
@@ -70,7 +70,7 @@ namespace LandeLio.Tests
 		public void ApplicationSoftwareGoesToFMInstallAndTheDeviceRestarts()
 		{
 			// The restart ends the process, so the update runs in a second copy of this test.
-			if (Environment.GetEnvironmentVariable(Child) != null) {
+			if (Device.InChild) {
 				FormMain main = Device.Start();
 				FormMain.EmployeeID = "42";
 				File.WriteAllText(Usb + "/LandeLio.CAB", "new software");
@@ -84,18 +84,9 @@ namespace LandeLio.Tests
 			const string reset = "/Windows/reset.request";
 			Device.Clean();
 			File.Delete(reset);
-			ProcessStartInfo start = new ProcessStartInfo("mono", string.Format("\"{0}\" \"{1}\" -noappdomain -noshadow -method {2}.{3}",
-				Assembly.GetEntryAssembly().Location, typeof(UsbTests).Assembly.Location, typeof(UsbTests).FullName, MethodBase.GetCurrentMethod().Name));
-			start.UseShellExecute = false;
-			start.RedirectStandardOutput = true;
-			start.EnvironmentVariables[Child] = "1";
 			try {
-				using (Process child = Process.Start(start)) {
-					Task<string> output = child.StandardOutput.ReadToEndAsync();
-					if (!child.WaitForExit(120000))
-						child.Kill();
-					Assert.True(File.Exists(reset), "no restart: " + output.Result);
-				}
+				string output = Device.RunInChild(typeof(UsbTests), MethodBase.GetCurrentMethod().Name);
+				Assert.True(File.Exists(reset), "no restart: " + output);
 				Assert.Equal("new software", File.ReadAllText("/FMInstall/LandeLio.CAB"));
 			}
 			finally {
