@@ -213,6 +213,7 @@ namespace LandeLio.Tests
 		public void OptionsTurnOffTheEmployeeLoginAndOnTheEndOfDay()
 		{
 			FormMain main = Device.Start();
+			UserSettings.EmployeeLogin = UserSettings.LoginType.Simple;
 			bool prompted = false, endOfDayTextEnabled = true;
 			InSystemSettings(main, menu => {
 				Ui.When<FormOptions>(f => {

@@ -84,7 +84,8 @@ namespace LandeLio.Tests
 			FormMain main = StartWith("Meats", "Beef", "Brisket", "Viandes", "Boeuf");
 			UserSettings.AlternateButtonNames = true;
 
-			// Employee login is on from the factory; one letter is too short for an ID.
+			// With employee login on, one letter is too short for an ID.
+			UserSettings.EmployeeLogin = UserSettings.LoginType.Simple;
 			Ui.When<FormKeyboard>(k => {
 				Ui.Answer();
 				Enter(k, "7");

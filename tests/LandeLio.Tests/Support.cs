@@ -44,6 +44,8 @@ namespace LandeLio.Tests
 			CustomConfig.LoadConfig(ExeFolder + @"\Config\telterex.cfg");
 			UserSettings.PartNumberLastBoot = CustomConfig.PartNumber;
 			UserSettings.SetupWizardExecuted = wizardDone;
+			// No employee prompt whenever the product screen is activated again, unless a test asks for it.
+			UserSettings.EmployeeLogin = UserSettings.LoginType.None;
 			UserSettings.WriteChanges();
 			FormMain.OperatorLanguage = FormMain.OpLang.Primary;
 			FormMain.EmployeeID = "";

@@ -142,6 +142,7 @@ namespace LandeLio.Tests
 		static FormMain Boot(bool wizardDone, Action answers)
 		{
 			Ui.CloseAll();
+			UserSettings.EmployeeLogin = UserSettings.LoginType.None;
 			UserSettings.SetupWizardExecuted = wizardDone;
 			UserSettings.WriteChanges();
 			answers();
