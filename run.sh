@@ -32,8 +32,9 @@ display() {
 		export DISPLAY=:77
 		Xvfb :77 -screen 0 800x480x24 >/dev/null 2>&1 &
 		sleep 1
-		# A window manager, as the device has: the product screen is activated again when a screen closes.
-		[ "${1:-}" != wm ] || matchbox-window-manager -use_titlebar no >/dev/null 2>&1 &
+		# A window manager, as the device has: a screen shown later comes in front and is activated. evilwm obeys no
+		# activation a program asks for, so Mono can't put its modal screen back in front of it; no borders or title bars.
+		[ "${1:-}" != wm ] || evilwm -bw 0 >/dev/null 2>&1 &
 	fi
 }
 

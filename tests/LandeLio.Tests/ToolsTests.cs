@@ -32,14 +32,17 @@ namespace LandeLio.Tests
 			bool shown = false;
 			Ui.When<FormPrintModeTools>(t => {
 				Ui.Tap(t, "uiButtonViewTimers");
-				shown = view.Visible;
+				shown = view.Visible && view.Enabled;
+				if (shown)
+					Ui.Tap(view, "uiButtonReturn");
 				Ui.Tap(t, "uiButtonReturn");
 			});
 			Ui.Tap(main, "uiButtonOptionMenu");
 			Activate(view);
 			Assert.True(shown);
 			Assert.DoesNotContain("timer_beep.wav", LogSince(SoundLog, logStart));
-			Ui.Pump(3500);
+			Ui.Pump(5000);
+			Assert.True(view.Visible);
 			Assert.Equal("00:00:00", view.uiLabelRemainingItem1.Text);
 			Assert.Contains("timer_beep.wav", LogSince(SoundLog, logStart));
 
@@ -154,13 +157,15 @@ namespace LandeLio.Tests
 		public void EmployeeLogoutClearsTheIDAndAsksForTheNextOne()
 		{
 			FormMain main = Start();
+			SetProduct(main, 0, 0, "Eggs", "T", 60);
 			UserSettings.EmployeeLogin = UserSettings.LoginType.Simple;
 			FormMain.EmployeeID = "12";
+			Ui.Tap(Ui.Find(main, "Eggs"));
+			Ui.Tap(FormMain.formViewTimers, "uiButtonReturn");
 			bool asked = false;
 			Ui.When<FormPrintModeTools>(t => Ui.Tap(t, "uiButtonEmployeeLogout"));
 			Ui.When<FormKeyboard>(k => { asked = FormMain.EmployeeID == ""; Type(k, "34"); });
 			Ui.Tap(main, "uiButtonOptionMenu");
-			Activate(main);
 			Assert.True(asked);
 			Assert.Equal("34", FormMain.EmployeeID);
 			Assert.Contains("34", Ui.Get<UILabel>(main, "uiLabelEmployeeID").Text);

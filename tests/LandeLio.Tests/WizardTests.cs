@@ -16,8 +16,10 @@ namespace LandeLio.Tests
 			FormMain.pd.SaveCopyAs(@"\USB Storage\MENU.DAT");
 			SettingsTests.KeepingClock(() => {
 				DateTime before = TimeAPI.Now;
-				bool backEnabled = true;
+				bool backEnabled = true, finished = false, askedInWizard = false;
 				FormMain main = Boot(false, () => {
+					UserSettings.EmployeeLogin = UserSettings.LoginType.Simple;
+					Ui.When<FormKeyboard>(k => { askedInWizard = !finished; StartTests.Enter(k, "42"); });
 					Ui.When<FormWizardWelcome>(f => {
 						backEnabled = Ui.Get<UIButton>(f, "uiButtonBack").Enabled;
 						Ui.Tap(f, "uiButtonNext");
@@ -35,11 +37,15 @@ namespace LandeLio.Tests
 						Ui.Answer();
 						Ui.Tap(f, "uiButtonYes");
 					});
-					Ui.When<FormWizardExit>(f => Ui.Tap(f, "uiButtonFinish"));
+					Ui.When<FormWizardExit>(f => {
+						finished = true;
+						Ui.Tap(f, "uiButtonFinish");
+					});
 				});
 				for (int i = 0; i < 20 && Ui.Find(main, "Soup") == null; i++)
 					Ui.Pump();
 				Assert.False(backEnabled);
+				Assert.False(askedInWizard);
 				Assert.Equal(new[] { "File MENU.DAT successfully loaded." }, Ui.Messages);
 				Assert.NotNull(Ui.Find(main, "Soup"));
 				Assert.InRange((TimeAPI.Now - before.AddYears(1)).TotalSeconds, -2, 60);
