@@ -162,7 +162,7 @@ namespace FMUpdate
 					if(System.IO.Directory.Exists(folderAppUpdate) == true)
 					{
 						System.IO.DirectoryInfo updateFolderInfo = new System.IO.DirectoryInfo(folderAppUpdate);
-						files = updateFolderInfo.GetFiles("*.CAB");
+						files = Array.FindAll(updateFolderInfo.GetFiles(), f => f.Name.EndsWith(".CAB", StringComparison.OrdinalIgnoreCase));
 						// With no folder or no .CAB files, the install step is skipped and launch
 						// follows.
 						if (files.Length > 0)

@@ -277,7 +277,7 @@ namespace LandeLio
             string fileName = FormMain.ConfigFolder + "\\oemlogo.bmp";
             if (File.Exists(fileName))
             {
-                System.Drawing.Image image = new System.Drawing.Bitmap(fileName);
+                System.Drawing.Image image = new System.Drawing.Bitmap(System.IO.Path.GetFullPath(fileName));
                 // OEM builds reuse the product splash element to show the partner logo.
                 uiImageSplashTelteRex.Image = image;
                 // The element takes the bitmap's own size so that the layout spaces the logo by

@@ -9,7 +9,8 @@ namespace LandeLio
 {
 	/// <summary>
 	/// Runs one operation on a printer (a print job, a feed, a supply calibration or a test pattern),
-	/// shows its progress and closes when it is done. Cancel stops the job and sets PrintCancelled.
+	/// shows its progress and closes when it is done. Cancel stops the job and sets PrintCancelled;
+	/// a printer error asks to retry or cancel.
 	/// </summary>
 	public class FormPrint : Form
 	{
@@ -186,7 +187,8 @@ namespace LandeLio
 			switch (PrintOperation) {
 				case Operation.PrintJob:
 					result = printer.Print(Format, PrintData);
-					printed++;
+					if (result == 0)
+						printed++;
 					break;
 				case Operation.Feed:
 					result = printer.Feed();
@@ -209,7 +211,13 @@ namespace LandeLio
 
 			timerPrint.Enabled = false;
 			if (result != 0) {
-				MessageBoxEx.Show(string.Format("{0} {1}", LS.Get(LS.Str.Error), result));
+				// Retry goes on with the same label; Cancel Print stops as the Cancel button does.
+				string[] buttons = { LS.Get(LS.Str.Retry), LS.Get(LS.Str.CancelPrint) };
+				if (MessageBoxEx.ShowYesCancel(string.Format("{0} {1}", LS.Get(LS.Str.Error), result), true, buttons)) {
+					timerPrint.Enabled = true;
+					return;
+				}
+				PrintCancelled = true;
 			}
 			Close();
 		}

@@ -147,6 +147,28 @@ namespace LandeLio.Tests
 		}
 
 		[Fact]
+		public void APrinterErrorRetriesTheSameLabelOrCancelsThePrint()
+		{
+			FormMain main = StartWithProduct("lang1_btn_name", "Chicken");
+			// The printer has lost the format's LNT file, so it answers 2, until Retry is tapped with the file back.
+			System.Collections.IDictionary layouts = (System.Collections.IDictionary)typeof(NetAPI.ResourcesAPI)
+				.GetField("Layouts", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+			object layout = layouts["PrepLabel"];
+			layouts.Remove("PrepLabel");
+			Ui.Answer(Text.Of("Retry"), () => layouts["PrepLabel"] = layout);
+			PrintProduct(main, "Chicken", "uiButton2", "uiButtonEnter");
+			Assert.Equal(2, Count(Device.Printed(1), "label PrepLabel"));
+
+			layouts.Remove("PrepLabel");
+			Ui.Answer(Text.Of("Retry"));
+			Ui.Answer(Text.Of("CancelPrint"));
+			PrintProduct(main, "Chicken", "uiButton2", "uiButtonEnter");
+			Assert.Equal(2, Count(Device.Printed(1), "label PrepLabel"));
+			string error = Text.Of("Error") + " 2";
+			Assert.Equal(new[] { error, error, error }, Ui.Messages);
+		}
+
+		[Fact]
 		public void UseFirstFormatFollowsTheWordCountOfTheText()
 		{
 			Device.Start();

@@ -149,10 +149,12 @@ namespace LandeLio.Tests
 			Arm();
 		}
 
-		/// <summary>Answers the next message box by tapping the button with the given label; its text goes to Messages.</summary>
-		public static void Answer(string label = "OK")
+		/// <summary>Answers the next message box by tapping the button with the given label, after doing what is
+		/// given first; its text goes to Messages.</summary>
+		public static void Answer(string label = "OK", Action first = null)
 		{
 			answers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(IsMessageBox, f => {
+				first?.Invoke();
 				Messages.Add(string.Join(" ", f.Controls.OfType<Label>().Select(l => l.Text)));
 				f.Controls.OfType<Button>().First(b => b.Text == label).PerformClick();
 			}));
