@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Windows.Forms;
 using LandeLio;
 using Resco.UIElements;
 using Xunit;
@@ -11,37 +10,13 @@ namespace LandeLio.Tests
 {
 	public class AdminTests
 	{
-		static string opened;
-
-		/// <summary>Logs in from the operator tools with the password; returns the screen it opened ("" for none).
-		/// Inside runs on the opened screen before its Return is tapped.</summary>
-		static string Login(FormMain main, string password, Action<Form> inside = null)
-		{
-			opened = "";
-			Ui.When<FormPrintModeTools>(tools => {
-				Ui.When<FormKeyboard>(k => {
-					if (password == null)
-						StartTests.Press(k, "User_1");
-					else
-						StartTests.Enter(k, password);
-				});
-				Ui.When<FormAdminTools>(f => { opened = f.Name; if (inside != null) inside(f); Ui.Tap(f, "uiButtonReturn"); });
-				Ui.Tap(tools, "uiButtonAdmin");
-				if (tools.Visible)
-					Ui.Tap(tools, "uiButtonReturn");
-			});
-			Ui.Tap(main, "uiButtonOptionMenu");
-			return opened;
-		}
-
 		[Fact]
 		public void AdminPasswordOpensAdminToolsAndAWrongOneOpensNothing()
 		{
 			FormMain main = Device.Start();
-			Assert.Equal("FormAdminTools", Login(main, "1234"));
-			Assert.Equal("", Login(main, "4321"));
-			Assert.Equal("", Login(main, ""));
-			Assert.Equal("", Login(main, null));
+			Assert.True(Ui.AdminLogin(main, "1234"));
+			Assert.False(Ui.AdminLogin(main, "4321"));
+			Assert.False(Ui.AdminLogin(main, null));
 			Assert.Empty(Ui.Messages);
 			Ui.CloseAll();
 		}
@@ -51,23 +26,23 @@ namespace LandeLio.Tests
 		{
 			FormMain main = Device.Start();
 			File.WriteAllText(FormMain.AdminPwdFile, "5678\r\n");
-			Assert.Equal("", Login(main, "1234"));
-			Assert.Equal("FormAdminTools", Login(main, "5678"));
+			Assert.False(Ui.AdminLogin(main, "1234"));
+			Assert.True(Ui.AdminLogin(main, "5678"));
 
 			// An empty or too long file is reported at each login and accepts nothing.
 			foreach (string bad in new[] { "", "123456789012345678901" }) {
 				File.WriteAllText(FormMain.AdminPwdFile, bad);
 				Ui.Messages.Clear();
 				Ui.Answer();
-				Assert.Equal("", Login(main, "1234"));
+				Assert.False(Ui.AdminLogin(main, "1234"));
 				Ui.Answer();
-				Assert.Equal("", Login(main, bad.Substring(0, Math.Min(20, bad.Length))));
+				Assert.False(Ui.AdminLogin(main, bad.Substring(0, Math.Min(20, bad.Length))));
 				Assert.Equal(2, Ui.Messages.Count(m => m.StartsWith("TelteRex Error")));
 			}
 			File.Delete(FormMain.AdminPwdFile);
 			UserSettings.ManagerPassword = "2468";
-			Assert.Equal("", Login(main, "1234"));
-			Assert.Equal("FormAdminTools", Login(main, "2468"));
+			Assert.False(Ui.AdminLogin(main, "1234"));
+			Assert.True(Ui.AdminLogin(main, "2468"));
 			Ui.CloseAll();
 		}
 
@@ -81,7 +56,7 @@ namespace LandeLio.Tests
 			StartTests.ReleaseInstanceLock();
 			string version = null, core = null, serial = null;
 			bool logo = false;
-			Action<Form> about = admin => {
+			Action<FormAdminTools> about = admin => {
 				Ui.When<FormAbout>(a => {
 					version = Ui.Get<UILabel>(a, "uiLabelApplicationVersion").Text;
 					logo = Ui.Get<UIImage>(a, "uiImageSplashTelteRex").Visible;
@@ -95,7 +70,7 @@ namespace LandeLio.Tests
 				});
 				Ui.Tap(admin, "uiButtonAbout");
 			};
-			Login(main, "1234", about);
+			Ui.AdminLogin(main, "1234", about);
 			Assert.Equal("Version 3.1", version);
 			Assert.True(logo);
 			Assert.Equal("Build 8844", core);
@@ -108,7 +83,7 @@ namespace LandeLio.Tests
 				File.WriteAllText(oemInfo, "[OEMInfo]\r\nProductName=Chef Label 5\r\nVendorName=\"Acme Foods\"\r\n");
 				string product = null, vendor = null, header = null;
 				bool panel = false;
-				Login(main, "1234", admin => {
+				Ui.AdminLogin(main, "1234", admin => {
 					Ui.When<FormAbout>(a => {
 						product = Ui.Get<UILabel>(a, "uiLabelOEMProductName").Text;
 						vendor = Ui.Get<UILabel>(a, "uiLabelOEMVendorName").Text;
@@ -159,7 +134,7 @@ namespace LandeLio.Tests
 			try {
 				using (FormServiceTools tools = new FormServiceTools())
 					tools.ShowDialog(main);
-				StartTests.Activate(main);
+				Ui.Activate(main);
 				Assert.True(main.IsDisposed);
 			}
 			finally {

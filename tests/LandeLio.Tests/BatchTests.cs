@@ -17,7 +17,7 @@ namespace LandeLio.Tests
 			FormMain main = Start("Soup", "Rice");
 			FormBatchOptions options = new FormBatchOptions();
 			options.Show();
-			Ui.When<FormKeyboard>(k => Type(k, "Lunch"));
+			Ui.When<FormKeyboard>(k => Ui.Enter(k, "Lunch"));
 			Ui.When<FormBatchEdit>(e => {
 				AddItem(e, "Soup", "uiButton3");
 				Ui.Tap(e, "uiSpinButtonItem1QuantityUp");
@@ -96,20 +96,20 @@ namespace LandeLio.Tests
 			FormBatchOptions options = new FormBatchOptions();
 			options.Show();
 
-			Ui.When<FormKeyboard>(k => Type(k, "  "));
+			Ui.When<FormKeyboard>(k => Ui.Enter(k, "  "));
 			Ui.Answer();
-			Ui.When<FormKeyboard>(k => Type(k, "lunch"));
+			Ui.When<FormKeyboard>(k => Ui.Enter(k, "lunch"));
 			Ui.Answer("No");
 			Ui.When<FormKeyboard>(k => Cancel(k));
 			Ui.Tap(options, "uiButtonCreateBatch");
 			Assert.Equal(2, Batches.Count);
 
 			Ui.When<FormBatchSelect>(s => Ui.Tap(Ui.Find(s, "Lunch")));
-			Ui.When<FormKeyboard>(k => Type(k, ""));
+			Ui.When<FormKeyboard>(k => Ui.Enter(k, ""));
 			Ui.Answer();
-			Ui.When<FormKeyboard>(k => Type(k, "BREAKFAST"));
+			Ui.When<FormKeyboard>(k => Ui.Enter(k, "BREAKFAST"));
 			Ui.Answer();
-			Ui.When<FormKeyboard>(k => Type(k, "Supper"));
+			Ui.When<FormKeyboard>(k => Ui.Enter(k, "Supper"));
 			Ui.Tap(options, "uiButtonRenameBatch");
 			Assert.Equal(new[] { "Breakfast", "Supper" }, Batches.AllNames);
 
@@ -203,12 +203,6 @@ namespace LandeLio.Tests
 			Ui.When<FormSelectItem>(s => Ui.Tap(Ui.Find(s, product)));
 			Ui.When<FormPrintQuantity>(q => { Ui.Tap(q, digit); Ui.Tap(q, "uiButtonEnter"); });
 			Ui.Tap(edit, "uiButtonAddItem");
-		}
-
-		static void Type(FormKeyboard keyboard, string text)
-		{
-			keyboard.Value = text;
-			typeof(FormKeyboard).GetMethod("HandleOKButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(keyboard, null);
 		}
 
 		static void Cancel(FormKeyboard keyboard)

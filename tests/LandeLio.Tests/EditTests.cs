@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using LandeLio;
-using Resco.Controls.KeyboardPro;
 using Resco.UIElements;
 using Xunit;
 
@@ -281,11 +280,7 @@ namespace LandeLio.Tests
 		/// <summary>Answers the next keyboard screen with the text and its Enter key.</summary>
 		public static void Type(string text)
 		{
-			Ui.When<FormKeyboard>(k => {
-				k.Value = text;
-				KeyboardPro kb = Ui.Get<KeyboardPro>(k, "keyboardPro1");
-				typeof(KeyboardPro).GetMethod("Press", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(kb, new object[] { kb.SkinButtons["Key_Return"] });
-			});
+			Ui.When<FormKeyboard>(k => Ui.Enter(k, text));
 		}
 
 		/// <summary>Taps the button that should close the screen; a screen still open then is cancelled, so that
@@ -313,21 +308,9 @@ namespace LandeLio.Tests
 			return Ui.Get<UITabPanel>(main, "uiTabPanel1").TabPages[0].Children.OfType<UIButton>().First(b => (int)b.Tag == 100 + place);
 		}
 
-		/// <summary>Options, admin login with the admin password; the answer then works in the admin tools.</summary>
-		public static void AsAdmin(FormMain main, Action<FormAdminTools> answer)
-		{
-			Ui.When<FormPrintModeTools>(p => {
-				Type("1234");
-				Ui.When(answer);
-				Ui.Tap(p, "uiButtonAdmin");
-			});
-			Ui.Tap(main, "uiButtonOptionMenu");
-			Ui.Pump(500);
-		}
-
 		public static void EnterEditMode(FormMain main)
 		{
-			AsAdmin(main, a => Ui.Tap(a, "uiButtonEditMode"));
+			Ui.AdminLogin(main, "1234", a => Ui.Tap(a, "uiButtonEditMode"));
 		}
 	}
 }

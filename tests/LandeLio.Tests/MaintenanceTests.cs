@@ -82,19 +82,10 @@ namespace LandeLio.Tests
 			Ui.Tap(maintenance, "uiButtonCopyToUSB");
 			Assert.Contains(PrintTests.Text.Of("NoFileAvailableToCopy"), Ui.Messages[0]);
 
-			// Under /tmp/isolated.sh the drive's folder is a mount point and cannot be removed; there only the first case runs.
-			bool unplugged = false;
-			try {
-				Directory.Delete(Usb, true);
-				unplugged = true;
-			}
-			catch (IOException) {
-			}
-			if (unplugged) {
-				Ui.Answer();
-				Ui.Tap(maintenance, "uiButtonCopyToUSB");
-				Assert.Contains(PrintTests.Text.Of("USBDriveNotConnected"), Ui.Messages[1]);
-			}
+			Directory.Delete(Usb, true);
+			Ui.Answer();
+			Ui.Tap(maintenance, "uiButtonCopyToUSB");
+			Assert.Contains(PrintTests.Text.Of("USBDriveNotConnected"), Ui.Messages[1]);
 			Assert.DoesNotContain(Ui.Messages, m => m.StartsWith("unexpected"));
 		}
 

@@ -2,10 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Windows.Forms;
 using LandeLio;
 using Microsoft.Win32;
-using Resco.Controls.KeyboardPro;
 using Resco.UIElements;
 using Resco.UIElements.Controls;
 using Seltara;
@@ -21,7 +19,7 @@ namespace LandeLio.Tests
 			FormMain main = Device.Start();
 			KeepingClock(() => {
 				DateTime before = TimeAPI.Now;
-				InAdminTools(main, admin => {
+				Ui.AdminLogin(main, "1234", admin => {
 					Ui.When<FormSelectTimeDate>(f => {
 						Ui.Tap(Spin(f, "Year", +1));
 						Ui.Tap(f, "uiButtonOK");
@@ -36,7 +34,7 @@ namespace LandeLio.Tests
 				DateTime now = TimeAPI.Now;
 				Assert.InRange((now - before.AddYears(1)).TotalSeconds, -2, 30);
 				FormMain.EmployeeID = "12";
-				Activate(main);
+				Ui.Activate(main);
 				Assert.StartsWith(now.ToString("MM/dd/yy  "), Ui.Get<UILabel>(main, "uiLabelTime").Text);
 			});
 			Ui.CloseAll();
@@ -70,7 +68,7 @@ namespace LandeLio.Tests
 				Assert.InRange((utcNow - new DateTime(utc.wYear, utc.wMonth, utc.wDay, utc.wHour, utc.wMinute, utc.wSecond)).TotalSeconds, -2, 30);
 				Assert.Contains(Math.Round((TimeAPI.Now - utcNow).TotalMinutes), new[] { 60.0, 120.0 });
 				FormMain.EmployeeID = "12";
-				Activate(main);
+				Ui.Activate(main);
 				string clock = Ui.Get<UILabel>(main, "uiLabelTime").Text;
 				Assert.Matches(@"^\d\d\.\d\d\.\d\d  \d\d\.\d\d\.\d\d$", clock);
 				Assert.StartsWith(TimeAPI.Now.ToString("dd.MM.yy"), clock);
@@ -83,11 +81,11 @@ namespace LandeLio.Tests
 		{
 			FormMain main = Device.Start();
 			InSystemSettings(main, menu => {
-				Ui.When<FormKeyboard>(k => Type(k, "4711"));
+				Ui.When<FormKeyboard>(k => Ui.Enter(k, "4711"));
 				Ui.Tap(menu, "uiButtonChangeAdminPassword");
 			});
-			Assert.True(AdminLogin(main, "4711"));
-			Assert.False(AdminLogin(main, "1234"));
+			Assert.True(Ui.AdminLogin(main, "4711"));
+			Assert.False(Ui.AdminLogin(main, "1234"));
 			Ui.CloseAll();
 		}
 
@@ -183,8 +181,8 @@ namespace LandeLio.Tests
 							Ui.Tap(time, "uiCheckBoxNetworkUpdate");
 							Ui.When<FormKeyboard>(k => {
 								Ui.Answer();
-								Type(k, "pool ntp org");
-								Type(k, "pool.ntp.org");
+								Ui.Enter(k, "pool ntp org");
+								Ui.Enter(k, "pool.ntp.org");
 							});
 							Ui.Tap(time, "uiButtonAdd");
 							Ui.Tap(time, "uiButtonUpdateIntervalDown");
@@ -226,8 +224,8 @@ namespace LandeLio.Tests
 				});
 				Ui.Tap(menu, "uiButtonOptions");
 			});
-			Ui.When<FormKeyboard>(k => { prompted = true; Type(k, "12"); });
-			Activate(main);
+			Ui.When<FormKeyboard>(k => { prompted = true; Ui.Enter(k, "12"); });
+			Ui.Activate(main);
 			Assert.False(endOfDayTextEnabled);
 			Assert.False(prompted);
 			UserSettings.ResetClass();
@@ -318,7 +316,7 @@ namespace LandeLio.Tests
 				Assert.Equal("Deutsch", UserSettings.SystemLanguage);
 				Assert.Equal("English", UserSettings.AlternateSystemLanguage);
 				FormMain.EmployeeID = "12";
-				Activate(main);
+				Ui.Activate(main);
 				Assert.True(Ui.Get<UIButton>(main, "uiButtonLang").Visible);
 				LS.LoadLanguage(LS.Selector.Primary, "Klingon");
 				Assert.Equal("System Settings", LS.Get(LS.Str.SystemSettings));
@@ -326,56 +324,15 @@ namespace LandeLio.Tests
 			Ui.CloseAll();
 		}
 
-		// Opens the admin tools from the product screen with the admin password, as the operator does.
-		internal static void InAdminTools(FormMain main, Action<FormAdminTools> use)
-		{
-			Ui.When<FormPrintModeTools>(tools => {
-				Ui.When<FormKeyboard>(k => Type(k, "1234"));
-				Ui.When<FormAdminTools>(admin => {
-					use(admin);
-					Ui.Tap(admin, "uiButtonReturn");
-				});
-				Ui.Tap(tools, "uiButtonAdmin");
-			});
-			Ui.Tap(main, "uiButtonOptionMenu");
-		}
-
 		internal static void InSystemSettings(FormMain main, Action<FormSystemSettingsMenu> use)
 		{
-			InAdminTools(main, admin => {
+			Ui.AdminLogin(main, "1234", admin => {
 				Ui.When<FormSystemSettingsMenu>(menu => {
 					use(menu);
 					Ui.Tap(menu, "uiButtonReturn");
 				});
 				Ui.Tap(admin, "uiButtonSystemSettings");
 			});
-		}
-
-		// True when the password opened the admin tools.
-		static bool AdminLogin(FormMain main, string password)
-		{
-			bool opened = false;
-			Ui.When<FormPrintModeTools>(tools => {
-				Ui.When<FormKeyboard>(k => Type(k, password));
-				Ui.When<FormAdminTools>(admin => {
-					opened = true;
-					Ui.Tap(admin, "uiButtonReturn");
-				});
-				Ui.Tap(tools, "uiButtonAdmin");
-				if (!opened)
-					Ui.Tap(tools, "uiButtonReturn");
-			});
-			Ui.Tap(main, "uiButtonOptionMenu");
-			return opened;
-		}
-
-		// Types the text and taps Enter on the on-screen keyboard.
-		internal static void Type(FormKeyboard k, string text)
-		{
-			k.Value = text;
-			KeyboardPro keys = Ui.Get<KeyboardPro>(k, "keyboardPro1");
-			typeof(KeyboardPro).GetMethod("Press", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(keys, new object[] { keys.SkinButtons["Key_Return"] });
-			Ui.Pump();
 		}
 
 		static void EnterAddress(FormNetworkSettings net, string button, string address)
@@ -412,13 +369,6 @@ namespace LandeLio.Tests
 		{
 			ElementCollection rows = Ui.Get<UIElementPanelControl>(f, "uiElementPanelControl1").Children;
 			return rows[rows.IndexOf(Ui.Find(f, caption)) + (sign < 0 ? 2 : 3)];
-		}
-
-		// The screen comes to the front again, as the window system activates it when the screen above it closes.
-		internal static void Activate(Form f)
-		{
-			typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { EventArgs.Empty });
-			Ui.Pump();
 		}
 
 		// Runs the test with a German language file beside the English one, listed as the device lists them when it starts.

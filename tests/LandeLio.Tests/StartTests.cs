@@ -4,7 +4,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Windows.Forms;
 using LandeLio;
 using Resco.UIElements;
 using Seltara;
@@ -24,7 +23,7 @@ namespace LandeLio.Tests
 
 			main = StartWith("Meats", "Beef", "Brisket");
 			UserSettings.EmployeeLogin = UserSettings.LoginType.None;
-			Activate(main);
+			Ui.Activate(main);
 			Assert.Equal("Meats", Ui.Get<UIButton>(main, "uiButtonCategory1").Text);
 			tabs = Ui.Get<UITabPanel>(main, "uiTabPanel1");
 			Assert.Equal("Beef", tabs.TabPages[0].Text);
@@ -88,10 +87,10 @@ namespace LandeLio.Tests
 			UserSettings.EmployeeLogin = UserSettings.LoginType.Simple;
 			Ui.When<FormKeyboard>(k => {
 				Ui.Answer();
-				Enter(k, "7");
-				Enter(k, "42");
+				Ui.Enter(k, "7");
+				Ui.Enter(k, "42");
 			});
-			Activate(main);
+			Ui.Activate(main);
 			Assert.Equal("42", FormMain.EmployeeID);
 			Assert.EndsWith(" 42", Ui.Get<UILabel>(main, "uiLabelEmployeeID").Text);
 			Assert.Contains("2", Ui.Messages.Single());
@@ -105,8 +104,8 @@ namespace LandeLio.Tests
 			// With employee login off nobody is asked and no ID is kept.
 			UserSettings.EmployeeLogin = UserSettings.LoginType.None;
 			UserSettings.AlternateButtonNames = false;
-			Ui.When<FormKeyboard>(k => Enter(k, "99"));
-			Activate(main);
+			Ui.When<FormKeyboard>(k => Ui.Enter(k, "99"));
+			Ui.Activate(main);
 			Assert.Equal("", FormMain.EmployeeID);
 			Assert.Equal("", Ui.Get<UILabel>(main, "uiLabelEmployeeID").Text);
 			Assert.False(Ui.Get<UIButton>(main, "uiButtonLang").Visible);
@@ -210,14 +209,6 @@ namespace LandeLio.Tests
 			return main;
 		}
 
-		/// <summary>Raises the screen's Activated event, as a window manager does when the screen comes to the front
-		/// (a bare Xvfb has none, so Mono never raises it).</summary>
-		internal static void Activate(Form form)
-		{
-			typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
-			Ui.Pump();
-		}
-
 		/// <summary>Writes product data with names in both languages for the first category, tab and product.</summary>
 		internal static void WriteProductData(string category, string tab, string product, string altCategory = "", string altTab = "")
 		{
@@ -230,20 +221,6 @@ namespace LandeLio.Tests
 			pd.SetProductField(0, 0, "lang1_btn_name", product);
 			pd.SetProductField(0, 0, "lang2_btn_name", product);
 			pd.SaveAs(FormMain.ProdDataFile);
-		}
-
-		/// <summary>Types the text on the keyboard screen and taps Enter.</summary>
-		internal static void Enter(FormKeyboard keyboard, string text)
-		{
-			keyboard.Value = text;
-			Press(keyboard, "Key_Return");
-		}
-
-		internal static void Press(FormKeyboard keyboard, string key)
-		{
-			Resco.Controls.KeyboardPro.KeyboardPro pro = Ui.Get<Resco.Controls.KeyboardPro.KeyboardPro>(keyboard, "keyboardPro1");
-			typeof(Resco.Controls.KeyboardPro.KeyboardPro).GetMethod("Press", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pro, new object[] { pro.SkinButtons[key] });
-			Ui.Pump();
 		}
 
 		/// <summary>Lets go of the one-copy lock a splash made in this process, so that LandeLio can be started as a child.</summary>

@@ -10,6 +10,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LandeLio;
+using Resco.Controls.KeyboardPro;
 using Resco.UIElements;
 
 namespace LandeLio.Tests
@@ -191,6 +192,59 @@ namespace LandeLio.Tests
 				}
 			};
 			timer.Start();
+		}
+
+		/// <summary>Types the text on the keyboard screen and taps its Enter key.</summary>
+		public static void Enter(FormKeyboard keyboard, string text)
+		{
+			keyboard.Value = text;
+			Press(keyboard, "Key_Return");
+		}
+
+		/// <summary>A tap on the keyboard screen's key.</summary>
+		public static void Press(FormKeyboard keyboard, string key)
+		{
+			KeyboardPro pro = Get<KeyboardPro>(keyboard, "keyboardPro1");
+			typeof(KeyboardPro).GetMethod("Press", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pro, new object[] { pro.SkinButtons[key] });
+			Pump();
+		}
+
+		/// <summary>The screen comes to the front again, as the window system activates it when it is shown or when
+		/// the screen above it closes.</summary>
+		public static void Activate(Form form)
+		{
+			typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
+			Pump();
+		}
+
+		/// <summary>Options, then Admin with the password (null taps the keyboard's cancel key), as the operator does;
+		/// true when the admin tools opened. Inside runs in them before their Return is tapped.</summary>
+		public static bool AdminLogin(FormMain main, string password, Action<FormAdminTools> inside = null)
+		{
+			bool opened = false;
+			Action<Form> admin = f => {
+				opened = true;
+				if (inside != null)
+					inside((FormAdminTools)f);
+				if (f.Visible)
+					Tap(f, "uiButtonReturn");
+			};
+			When<FormPrintModeTools>(tools => {
+				When<FormKeyboard>(k => {
+					if (password == null)
+						Press(k, "User_1");
+					else
+						Enter(k, password);
+				});
+				answers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f is FormAdminTools, admin));
+				Tap(tools, "uiButtonAdmin");
+				if (tools.Visible)
+					Tap(tools, "uiButtonReturn");
+			});
+			Tap(main, "uiButtonOptionMenu");
+			// A refused password leaves the admin tools' answer unused; the next login brings its own.
+			answers.RemoveAll(a => a.Value == admin);
+			return opened;
 		}
 
 		/// <summary>Lets queued events and timers run, as the message loop does between taps.</summary>

@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
-using System.Windows.Forms;
 using LandeLio;
 using Resco.UIElements;
 using Xunit;
@@ -22,7 +20,7 @@ namespace LandeLio.Tests
 			long logStart = LogLength(SoundLog);
 			Ui.Tap(Ui.Find(main, "Eggs"));
 			FormViewTimers view = FormMain.formViewTimers;
-			Activate(view);
+			Ui.Activate(view);
 			Assert.Equal(1, Timers.Count);
 			Assert.Equal("Eggs", view.uiLabelItem1.Text);
 			Assert.StartsWith("00:00:0", view.uiLabelRemainingItem1.Text);
@@ -38,7 +36,7 @@ namespace LandeLio.Tests
 				Ui.Tap(t, "uiButtonReturn");
 			});
 			Ui.Tap(main, "uiButtonOptionMenu");
-			Activate(view);
+			Ui.Activate(view);
 			Assert.True(shown);
 			Assert.DoesNotContain("timer_beep.wav", LogSince(SoundLog, logStart));
 			Ui.Pump(5000);
@@ -62,7 +60,7 @@ namespace LandeLio.Tests
 				view.AddTimer("T" + i, "A" + i, i * 600);
 			view.AddTimer("Done", "Fini", -5);
 			view.Show();
-			Activate(view);
+			Ui.Activate(view);
 			Ui.Pump(1500);
 			Assert.Equal("Done", view.uiLabelItem1.Text);
 			Assert.Equal("00:00:00", view.uiLabelRemainingItem1.Text);
@@ -164,7 +162,7 @@ namespace LandeLio.Tests
 			Ui.Tap(FormMain.formViewTimers, "uiButtonReturn");
 			bool asked = false;
 			Ui.When<FormPrintModeTools>(t => Ui.Tap(t, "uiButtonEmployeeLogout"));
-			Ui.When<FormKeyboard>(k => { asked = FormMain.EmployeeID == ""; Type(k, "34"); });
+			Ui.When<FormKeyboard>(k => { asked = FormMain.EmployeeID == ""; Ui.Enter(k, "34"); });
 			Ui.Tap(main, "uiButtonOptionMenu");
 			Assert.True(asked);
 			Assert.Equal("34", FormMain.EmployeeID);
@@ -198,19 +196,6 @@ namespace LandeLio.Tests
 			FormMain.pd.SetProductFieldInt(category, button, "timer1_exp", timer);
 			FormMain.pd.Save();
 			main.ProcessNewProdData(null, EventArgs.Empty);
-		}
-
-		static void Type(FormKeyboard keyboard, string text)
-		{
-			keyboard.Value = text;
-			typeof(FormKeyboard).GetMethod("HandleOKButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(keyboard, null);
-		}
-
-		// The window system activates a screen when it is shown or when the screen above it closes.
-		static void Activate(Form form)
-		{
-			typeof(Form).GetMethod("OnActivated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { EventArgs.Empty });
-			Ui.Pump();
 		}
 
 		static long LogLength(string log) { return File.Exists(log) ? new FileInfo(log).Length : 0; }

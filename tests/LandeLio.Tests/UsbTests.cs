@@ -16,7 +16,7 @@ namespace LandeLio.Tests
 		/// <summary>Opens the USB update screen from the admin tools; the answer works in it and returns.</summary>
 		static void UsbUpdate(FormMain main, Action<FormUSBUpdate> answer)
 		{
-			EditInput.AsAdmin(main, a => {
+			Ui.AdminLogin(main, "1234", a => {
 				Ui.When<FormUSBUpdate>(u => {
 					// The drive is looked for every half second; the buttons wait for it.
 					Ui.Pump(700);
@@ -131,7 +131,7 @@ namespace LandeLio.Tests
 				File.WriteAllText(Sd + "/" + file, file);
 
 			int confirmations = 0;
-			EditInput.AsAdmin(main, a => {
+			Ui.AdminLogin(main, "1234", a => {
 				Ui.When<FormDelete>(d => {
 					Ui.When<FormFileViewer>(v => {
 						Ui.Answer();

@@ -19,7 +19,7 @@ namespace LandeLio.Tests
 				bool backEnabled = true, finished = false, askedInWizard = false;
 				FormMain main = Boot(false, () => {
 					UserSettings.EmployeeLogin = UserSettings.LoginType.Simple;
-					Ui.When<FormKeyboard>(k => { askedInWizard = !finished; StartTests.Enter(k, "42"); });
+					Ui.When<FormKeyboard>(k => { askedInWizard = !finished; Ui.Enter(k, "42"); });
 					Ui.When<FormWizardWelcome>(f => {
 						backEnabled = Ui.Get<UIButton>(f, "uiButtonBack").Enabled;
 						Ui.Tap(f, "uiButtonNext");
