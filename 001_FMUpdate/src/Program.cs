@@ -8,7 +8,11 @@ namespace FMUpdate
 		[STAThread]
 		static void Main()
 		{
-			Application.Run(new Form1());
+			// The device shows its screen at the top left corner; Mono would place it at 22,22.
+			Form1 form = new Form1();
+			form.StartPosition = FormStartPosition.Manual;
+			form.Location = System.Drawing.Point.Empty;
+			Application.Run(form);
 		}
 	}
 }
