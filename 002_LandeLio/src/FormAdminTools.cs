@@ -276,6 +276,7 @@ namespace LandeLio
             {
                 // Reload the UI strings.
                 LoadStrings();
+                languageChanged = true;
             }
             
             frm.Dispose();
