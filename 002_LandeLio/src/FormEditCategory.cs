@@ -152,7 +152,7 @@ namespace LandeLio {
 			// Integer division: 192 buttons per category give 12 tabs and 2 groups of six. 96 give
 			// 6 tabs and 1 group.
 			tabsNeeded=FormMain.pd.ButtonsPerCategory / 16;
-			tabGroupCount = tabsNeeded / 6;
+			tabGroupCount = (tabsNeeded + 5) / 6;
 		}
 
 		private void FormButtonEditor_Load(object sender, System.EventArgs e) {
@@ -632,6 +632,9 @@ namespace LandeLio {
 			// Tag is the 1-based position within the visible group, so group 1 with Tag 3 is tab
 			// 9, held in tabs1[8].
 			int index = (tabGroup1 * 6) + specialIndex;
+			if (index > tabs1.Length) {
+				return;
+			}
 			
 			FormKeyboard keyboard = new FormKeyboard();
 			keyboard.UseManagerBackgroundGradient = true;
@@ -655,6 +658,9 @@ namespace LandeLio {
 			int specialIndex = (int)((UIButton)sender).Tag;
 			// Same mapping as the main tabs, but against tabGroup2 and tabs2.
 			int index = (tabGroup2 * 6) + specialIndex;
+			if (index > tabs2.Length) {
+				return;
+			}
 			
 			FormKeyboard keyboard = new FormKeyboard();
 			keyboard.UseManagerBackgroundGradient = true;
