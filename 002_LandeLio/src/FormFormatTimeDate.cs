@@ -131,7 +131,7 @@ namespace LandeLio
             StyleDropDownList(uiComboBoxDateSeparator);
 
             // load user settings
-            uiCheckBox24HourTime.Check = UserSettings.Use24HourClock;
+            uiCheckBox24HourTime.Checked = UserSettings.Use24HourClock;
 
             switch (UserSettings.DateFormat)
             {
