@@ -255,7 +255,7 @@ namespace LandeLio
                 this.uiCheckBoxShowPassword.Visible = true;
                 if (true == this.ShowPassword)
                 {
-                    this.uiCheckBoxShowPassword.Check = this.ShowPassword;
+                    this.uiCheckBoxShowPassword.Checked = this.ShowPassword;
                     // '\0' shows plain text; '●' masks each character.
                     this.uiTextBox.PasswordChar = '\0';
                 }
