@@ -36,7 +36,7 @@ namespace LandeLio
             // The buttons start with the stored values, so OK sees no change unless the operator
             // picks a different one.
             this.uiButtonPrimaryLanguage.Text = UserSettings.SystemLanguage;
-            this.uiCheckBoxAlternateButtonNames.Check = UserSettings.AlternateButtonNames;
+            this.uiCheckBoxAlternateButtonNames.Checked = UserSettings.AlternateButtonNames;
             this.uiButtonAlternateLanguage.Text = UserSettings.AlternateSystemLanguage;
 
             // The same CustomConfig flags are checked again in OK, so a hidden setting is never
