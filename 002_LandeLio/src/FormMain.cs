@@ -870,7 +870,7 @@ namespace LandeLio {
 				// do we have any need for more multiple tab groups
 				if (tab_count > 6) {
 					// this is how many tab groups we have
-					int tab_group_count = tab_count / 6;
+					int tab_group_count = (tab_count + 5) / 6;
 
 					// is our next tab group >= tab group count
 					tabGroup++;
