@@ -358,7 +358,8 @@ namespace LandeLio
 
         private void uiButtonUpdateIntervalUp_Click(object sender, UIMouseEventArgs e)
         {
-            int interval = int.Parse(txtUpdateInterval.Text);
+            int interval;
+            int.TryParse(txtUpdateInterval.Text, out interval);
             interval++;
 
             // Second(s) is only the designer default, since SetUpdateInterval always chooses
@@ -392,7 +393,8 @@ namespace LandeLio
 
         private void uiButtonUpdateIntervalDown_Click(object sender, UIMouseEventArgs e)
         {
-            int interval = int.Parse(txtUpdateInterval.Text);
+            int interval;
+            int.TryParse(txtUpdateInterval.Text, out interval);
             interval--;
 
             // Going below 1 hour switches to 59 minutes. Other units just decrement, so only the

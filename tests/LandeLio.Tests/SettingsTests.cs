@@ -172,6 +172,14 @@ namespace LandeLio.Tests
 			FormMain main = Device.Start();
 			const string timeSvc = @"HKEY_LOCAL_MACHINE\Services\TIMESVC";
 			try {
+				// A device without the time service: the interval steps up from nothing.
+				Registry.LocalMachine.DeleteSubKeyTree(@"Services\TIMESVC");
+				FormNetworkTime bare = new FormNetworkTime();
+				bare.Show();
+				Ui.Tap(bare, "uiCheckBoxNetworkUpdate");
+				Ui.Tap(bare, "uiButtonUpdateIntervalUp");
+				Assert.Equal("1", bare.txtUpdateInterval.Text);
+				bare.Close();
 				Registry.SetValue(timeSvc, "AutoUpdate", 0);
 				Registry.SetValue(timeSvc, "refresh", 7200000);
 				Registry.SetValue(timeSvc, "server", new string[0]);
