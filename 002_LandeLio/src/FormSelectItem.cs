@@ -833,7 +833,7 @@ namespace LandeLio
 
         private void LoadControls()
         {
-            this.uiTabPanel1.SelectedIndex = 0;
+            this.uiTabPanel1.SelectedIndex = this.tab;
             // tabsNeeded must be filled before any category click reads it. The list index is the
             // category number.
             this.DetermineTabsNeeded();

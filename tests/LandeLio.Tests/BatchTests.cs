@@ -15,6 +15,7 @@ namespace LandeLio.Tests
 		public void BatchIsMadeFromPickedItemsAndPrintedFromTheTools()
 		{
 			FormMain main = Start("Soup", "Rice");
+			int tab = 0;
 			FormBatchOptions options = new FormBatchOptions();
 			options.Show();
 			Ui.When<FormKeyboard>(k => Ui.Enter(k, "Lunch"));
@@ -22,10 +23,16 @@ namespace LandeLio.Tests
 				AddItem(e, "Soup", "uiButton3");
 				Ui.Tap(e, "uiSpinButtonItem1QuantityUp");
 				AddItem(e, "Rice", "uiButton2");
+				// Add Item opens again on the tab page where the last one was left.
+				Ui.When<FormSelectItem>(s => { Ui.Get<UITabPanel>(s, "uiTabPanel1").SelectedIndex = 1; Ui.Tap(s, "uiButtonOptionMenu"); });
+				Ui.Tap(e, "uiButtonAddItem");
+				Ui.When<FormSelectItem>(s => { tab = Ui.Get<UITabPanel>(s, "uiTabPanel1").SelectedIndex; Ui.Tap(s, "uiButtonOptionMenu"); });
+				Ui.Tap(e, "uiButtonAddItem");
 				Ui.Tap(e, "uiButtonOK");
 			});
 			Ui.Tap(options, "uiButtonCreateBatch");
 			string file = Directory.GetFiles(Device.AppData, "*.bch").Single();
+			Assert.Equal(1, tab);
 			Assert.Equal(new[] { ";Lunch", "0|0|4|0|0|" + FormMain.pd.GetRecord(0, 0), "0|1|2|0|0|" + FormMain.pd.GetRecord(0, 1) }, File.ReadAllLines(file));
 
 			Ui.When<FormPrintModeTools>(t => {
