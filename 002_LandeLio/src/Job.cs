@@ -110,6 +110,7 @@ namespace LandeLio
             }
             catch
             {
+                throw;
             }
         }
 
