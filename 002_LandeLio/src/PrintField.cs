@@ -564,6 +564,7 @@ namespace LandeLio
 			svd.Add(SVFieldType.FMFmt7VitaminC.ToString(), SVFieldType.FMFmt7VitaminC);
 			svd.Add(SVFieldType.FMFmt7Calcium.ToString(), SVFieldType.FMFmt7Calcium);
 			svd.Add(SVFieldType.FMFmt7Iron.ToString(), SVFieldType.FMFmt7Iron);
+			svd.Add(SVFieldType.FMFmt7PercentDailyValuesInfo.ToString(), SVFieldType.FMFmt7PercentDailyValuesInfo);
 			svd.Add(SVFieldType.FMFmt8BoxGraphic.ToString(), SVFieldType.FMFmt8BoxGraphic);
 			svd.Add(SVFieldType.CurrentDateAndTime.ToString(), SVFieldType.CurrentDateAndTime);
 			svFieldDictionary = svd;
