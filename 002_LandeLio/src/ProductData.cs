@@ -595,7 +595,10 @@ namespace LandeLio
                         }
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    AppLog.Message(AppLog.Target.Log, AppLog.Level.Error, "ProductData Class: Error reading {0} - {1}", dataFilename, ex.Message);
+                }
                 finally
                 {
                     sr.Close();
