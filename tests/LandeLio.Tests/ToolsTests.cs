@@ -42,7 +42,7 @@ namespace LandeLio.Tests
 			Ui.Pump(5000);
 			Assert.True(view.Visible);
 			Assert.Equal("00:00:00", view.uiLabelRemainingItem1.Text);
-			Assert.Contains("timer_beep.wav", LogSince(SoundLog, logStart));
+			Assert.Contains("timer_beep.wav 0x20009", LogSince(SoundLog, logStart));
 
 			Ui.Tap(view, "uiButtonRemoveItem1");
 			Assert.Equal(0, Timers.Count);

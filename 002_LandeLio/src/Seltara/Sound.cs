@@ -35,7 +35,7 @@ namespace Seltara
         public static void PlayContinuous(string strFileName)
         {
             PlaySound(strFileName, IntPtr.Zero,
-                PlaySoundFlags.SND_LOOP | PlaySoundFlags.SND_FILENAME);
+                PlaySoundFlags.SND_ASYNC | PlaySoundFlags.SND_LOOP | PlaySoundFlags.SND_FILENAME);
         }
         /// <summary>
         /// A null sound name stops whatever is playing, including a loop started by PlayContinuous.
