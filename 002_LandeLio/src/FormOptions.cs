@@ -48,12 +48,12 @@ namespace LandeLio
             
             // Populate the checkbox items:
             if (UserSettings.EmployeeLogin == UserSettings.LoginType.None)
-                this.uiCheckBoxEnableLogin.Check = false;
+                this.uiCheckBoxEnableLogin.Checked = false;
             else
-                this.uiCheckBoxEnableLogin.Check = true;
-            this.uiCheckBoxAllowExpirationOverride.Check = UserSettings.AllowExpirationOverride;
-            this.uiCheckBoxUseEndOfDayExpiration.Check = UserSettings.UseEndOfDayExpiration;
-            this.uiCheckBoxPrintEndOfDayText.Check = UserSettings.PrintEndOfDayText;
+                this.uiCheckBoxEnableLogin.Checked = true;
+            this.uiCheckBoxAllowExpirationOverride.Checked = UserSettings.AllowExpirationOverride;
+            this.uiCheckBoxUseEndOfDayExpiration.Checked = UserSettings.UseEndOfDayExpiration;
+            this.uiCheckBoxPrintEndOfDayText.Checked = UserSettings.PrintEndOfDayText;
 
             // Enable the "Print End of Day" checkbox only if end of day expiration is enabled:
             this.uiCheckBoxPrintEndOfDayText.Enabled = UserSettings.UseEndOfDayExpiration;

@@ -378,7 +378,7 @@ namespace Resco.UIElements
         }
     }
 
-    /// <summary>A check box; Check and Checked name the same state. Setting it to its current value raises nothing.</summary>
+    /// <summary>A check box. Setting Checked to its current value raises nothing.</summary>
     public class UICheckBox : UIControl
     {
         bool isChecked;
@@ -394,7 +394,6 @@ namespace Resco.UIElements
                 if (CheckedChanged != null) CheckedChanged(this, EventArgs.Empty);
             }
         }
-        public bool Check { set { Checked = value; } }
         public int TextImageSpacing { get; set; } = 6;
         public event EventHandler CheckedChanged;
 
