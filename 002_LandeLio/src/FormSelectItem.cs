@@ -90,8 +90,8 @@ namespace LandeLio
             for (int tabNum = 0; tabNum < tabCount; tabNum++)
             {
                 UITabPage newTabPage = new UITabPage();
-                ((Resco.UIElements.UIRectangle)newTabPage).Name = $"uiTabPage{tabNum + 1}";
-                ((Resco.UIElements.UIControl)newTabPage).Text = $"{tabNum+1}";
+                newTabPage.Name = $"uiTabPage{tabNum + 1}";
+                newTabPage.Text = $"{tabNum+1}";
                 this.uiTabPanel1.TabPages.Add(newTabPage);
       
             }
@@ -115,7 +115,7 @@ namespace LandeLio
         private void ButtonClick(object sender, UIMouseEventArgs e)
         {
             UIButton btn = (UIButton) sender;
-            this.button = (int)((Resco.UIElements.UIRectangle)btn).Tag - 100;
+            this.button = (int)btn.Tag - 100;
             // Example: tag 117 while tab set B (tabGroup 1) is showing gives 17 + 96 = product 113
             // within the category.
             this.button += this.tabGroup * 0x60;    // 96 * tabGroup, as each tab set (A or B) has 96 buttons.
@@ -130,7 +130,7 @@ namespace LandeLio
             UIButton btn = (UIButton) sender;
             // Tags 10 to 15 map to categories 0 to 5. The unboxing cast only works on an int tag,
             // which is why the constructor sets int tags.
-            int selected_category = (int)((Resco.UIElements.UIRectangle)btn).Tag-10;
+            int selected_category = (int)btn.Tag-10;
 
             int tabCount = FormMain.pd.ButtonsPerCategory / buttons_per_tab;        // tab sets A and B
 
@@ -243,24 +243,24 @@ namespace LandeLio
                 // subtract 100 to get the index back, so the offset must match in all three
                 // places.
                 UIButton newButton = new UIButton();   // A new UIButton object, called newButton
-                ((Resco.UIElements.UIRectangle)newButton).Location = new Point(buttonX, buttonY);   // where the button will be placed in its parent container
-                ((Resco.UIElements.UIRectangle)newButton).BackgroundGradient = new GradientColor(Color.White, Color.White, Color.White, Color.Gainsboro, 50, 50, FillDirection.TopToBottom);
-                 ((Resco.UIElements.UIRectangle)newButton).BorderColor = Color.DimGray;
-                ((Resco.UIElements.UIRectangle)newButton).BorderThickness = 2;
-                ((Resco.UIElements.UIRectangle)newButton).Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, buttonX, buttonY, 0, 0, button_width, button_height);
-                ((Resco.UIElements.UIRectangle)newButton).Name = string.Format("uiButton{0}", 100 + buttonIdx);
-                ((Resco.UIElements.UIRectangle)newButton).RoundedCornerRadius = 5;
-                ((Resco.UIElements.UIControl)newButton).Text = string.Format("uiButton{0}", 100 + buttonIdx);
-                ((Resco.UIElements.UIRectangle)newButton).Size = new Size(button_width, button_height);
-                ((Resco.UIElements.UIControl)newButton).Font = new Font("Tahoma", 12F, FontStyle.Regular);
-                ((Resco.UIElements.UIRectangle)newButton).Tag = (100 + buttonIdx);
+                newButton.Location = new Point(buttonX, buttonY);   // where the button will be placed in its parent container
+                newButton.BackgroundGradient = new GradientColor(Color.White, Color.White, Color.White, Color.Gainsboro, 50, 50, FillDirection.TopToBottom);
+                 newButton.BorderColor = Color.DimGray;
+                newButton.BorderThickness = 2;
+                newButton.Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, buttonX, buttonY, 0, 0, button_width, button_height);
+                newButton.Name = string.Format("uiButton{0}", 100 + buttonIdx);
+                newButton.RoundedCornerRadius = 5;
+                newButton.Text = string.Format("uiButton{0}", 100 + buttonIdx);
+                newButton.Size = new Size(button_width, button_height);
+                newButton.Font = new Font("Tahoma", 12F, FontStyle.Regular);
+                newButton.Tag = (100 + buttonIdx);
                 newButton.PressedBackground.Gradient = new GradientColor(Color.Silver, Color.Gray, Color.Gray, Color.FromArgb(64, 64, 64), 50, 50, FillDirection.TopToBottom);
                 newButton.PressedText.ForeColor = Color.White;
-                ((Resco.UIElements.UIElement)newButton).IsFocusable = false;
-                ((Resco.UIElements.UIRectangle)newButton).Padding = new Thickness(3, 0, 3, 0);
-                ((Resco.UIElements.UIElement)newButton).Click += new UIMouseEventHandler(this.ButtonClick);
+                newButton.IsFocusable = false;
+                newButton.Padding = new Thickness(3, 0, 3, 0);
+                newButton.Click += new UIMouseEventHandler(this.ButtonClick);
 
-                ((Resco.UIElements.UIPanel)tabPage).Children.Add(newButton);   // Add the button to a control the user will see.
+                tabPage.Children.Add(newButton);   // Add the button to a control the user will see.
             }
 
             // Each load starts at the first category and tab set A.
@@ -299,23 +299,23 @@ namespace LandeLio
             this.uiButtonCategory6 = new UIButton();
             this.uiElementPanelControl1.SuspendElementLayout();
             base.SuspendLayout();
-            ((Resco.UIElements.UIRectangle)this.uiTabPanel1).BorderColor = Color.DimGray;
-            ((Resco.UIElements.UIRectangle)this.uiTabPanel1).BorderThickness = 2;
-            ((Resco.UIElements.UIControl)this.uiTabPanel1).Font = new Font("Tahoma", 9F, FontStyle.Regular);
-            ((Resco.UIElements.UIControl)this.uiTabPanel1).ForeColor = Color.Black;
-            ((Resco.UIElements.UIRectangle)this.uiTabPanel1).Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, 0x13, 0x16, 0, 0, 0x26d, 0x1b4);
-            ((Resco.UIElements.UIRectangle)this.uiTabPanel1).Name = "uiTabPanel1";
+            this.uiTabPanel1.BorderColor = Color.DimGray;
+            this.uiTabPanel1.BorderThickness = 2;
+            this.uiTabPanel1.Font = new Font("Tahoma", 9F, FontStyle.Regular);
+            this.uiTabPanel1.ForeColor = Color.Black;
+            this.uiTabPanel1.Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, 0x13, 0x16, 0, 0, 0x26d, 0x1b4);
+            this.uiTabPanel1.Name = "uiTabPanel1";
             this.uiTabPanel1.TabPagesMode = UITabPanelMode.ScrollableToolbar;
-            ((Resco.UIElements.UIRectangle)this.uiTabPanel1.Toolbar).BackgroundGradient = new GradientColor(Color.FromArgb(0x87, 0x87, 0x87), Color.FromArgb(0x39, 0x39, 0x39), Color.FromArgb(0x18, 0x18, 0x18), Color.FromArgb(0x4a, 0x4d, 0x4e), 50, 50, FillDirection.TopToBottom);
-            ((Resco.UIElements.UIRectangle)this.uiTabPanel1.Toolbar).BorderColor = Color.DimGray;
-            ((Resco.UIElements.UIControl)this.uiTabPanel1.Toolbar).Font = new Font("Tahoma", 12F, FontStyle.Regular);
+            this.uiTabPanel1.Toolbar.BackgroundGradient = new GradientColor(Color.FromArgb(0x87, 0x87, 0x87), Color.FromArgb(0x39, 0x39, 0x39), Color.FromArgb(0x18, 0x18, 0x18), Color.FromArgb(0x4a, 0x4d, 0x4e), 50, 50, FillDirection.TopToBottom);
+            this.uiTabPanel1.Toolbar.BorderColor = Color.DimGray;
+            this.uiTabPanel1.Toolbar.Font = new Font("Tahoma", 12F, FontStyle.Regular);
             this.uiTabPanel1.Toolbar.ItemTemplate.PressedBackground.Gradient = new GradientColor(Color.White, Color.LightGray, Color.Silver, Color.LightGray, 50, 50, FillDirection.TopToBottom);
             this.uiTabPanel1.Toolbar.ItemTemplate.PressedText.Font = new Font("Tahoma", 12F, FontStyle.Bold);
             this.uiTabPanel1.Toolbar.ItemTemplate.PressedText.ForeColor = Color.Black;
             this.uiTabPanel1.Toolbar.SeparatorThickness = 2;
             this.uiTabPanel1.Toolbar.Click += new UIMouseEventHandler(this.uiTabPanel1_Toolbar_Click);
             this.uiElementPanelControl1.BackColor = Color.Gainsboro;
-            ((Resco.UIElements.Controls.UIElementControl)this.uiElementPanelControl1).BorderColor = Color.Transparent;
+            this.uiElementPanelControl1.BorderColor = Color.Transparent;
             this.uiElementPanelControl1.Children.Add(this.uiTabPanel1);
             this.uiElementPanelControl1.Children.Add(this.uiButtonLang);
             this.uiElementPanelControl1.Children.Add(this.uiButtonOptionMenu);
@@ -332,93 +332,93 @@ namespace LandeLio
             this.uiElementPanelControl1.Size = new Size(800, 480);
             ((UILabel)this.uiButtonLang).Image = (Image) manager.GetObject("uiButtonLang.Image");
             ((UILabel)this.uiButtonLang).ImageTransparentColor = Color.Fuchsia;
-            ((Resco.UIElements.UIElement)this.uiButtonLang).IsFocusable = false;
-            ((Resco.UIElements.UIRectangle)this.uiButtonLang).Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, 0x2d6, 0x16, 0, 0, 0x37, 0x2d);
-            ((Resco.UIElements.UIRectangle)this.uiButtonLang).Name = "uiButtonLang";
+            this.uiButtonLang.IsFocusable = false;
+            this.uiButtonLang.Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, 0x2d6, 0x16, 0, 0, 0x37, 0x2d);
+            this.uiButtonLang.Name = "uiButtonLang";
             this.uiButtonLang.PressedImage.Image = (Image) manager.GetObject("uiButtonLang.PressedImage.Image");
-            ((Resco.UIElements.UIElement)this.uiButtonLang).TabIndex = 1;
-            ((Resco.UIElements.UIElement)this.uiButtonLang).Click += new UIMouseEventHandler(this.uiButtonLang_Click);
-            ((Resco.UIElements.UIControl)this.uiButtonOptionMenu).Font = new Font("Tahoma", 10F, FontStyle.Regular);
+            this.uiButtonLang.TabIndex = 1;
+            this.uiButtonLang.Click += new UIMouseEventHandler(this.uiButtonLang_Click);
+            this.uiButtonOptionMenu.Font = new Font("Tahoma", 10F, FontStyle.Regular);
             ((UILabel)this.uiButtonOptionMenu).Image = (Image) manager.GetObject("uiButtonOptionMenu.Image");
             ((UILabel)this.uiButtonOptionMenu).ImageTransparentColor = Color.Fuchsia;
-            ((Resco.UIElements.UIElement)this.uiButtonOptionMenu).IsFocusable = false;
-            ((Resco.UIElements.UIRectangle)this.uiButtonOptionMenu).Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, 0x290, 0x16, 0, 0, 0x37, 0x2d);
-            ((Resco.UIElements.UIRectangle)this.uiButtonOptionMenu).Name = "uiButtonOptionMenu";
-            ((Resco.UIElements.UIElement)this.uiButtonOptionMenu).TabIndex = 2;
-            ((Resco.UIElements.UIElement)this.uiButtonOptionMenu).Click += new UIMouseEventHandler(this.uiButtonOptionMenu_Click);
-            ((Resco.UIElements.UIControl)this.uiButtonCategory1).Font = new Font("Tahoma", 12F, FontStyle.Regular);
-            ((Resco.UIElements.UIElement)this.uiButtonCategory1).IsFocusable = false;
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory1).Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, 0x290, 0x56, 0, 0, 0x7d, 0x2d);
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory1).Name = "uiButtonCategory1";
+            this.uiButtonOptionMenu.IsFocusable = false;
+            this.uiButtonOptionMenu.Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, 0x290, 0x16, 0, 0, 0x37, 0x2d);
+            this.uiButtonOptionMenu.Name = "uiButtonOptionMenu";
+            this.uiButtonOptionMenu.TabIndex = 2;
+            this.uiButtonOptionMenu.Click += new UIMouseEventHandler(this.uiButtonOptionMenu_Click);
+            this.uiButtonCategory1.Font = new Font("Tahoma", 12F, FontStyle.Regular);
+            this.uiButtonCategory1.IsFocusable = false;
+            this.uiButtonCategory1.Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, 0x290, 0x56, 0, 0, 0x7d, 0x2d);
+            this.uiButtonCategory1.Name = "uiButtonCategory1";
             this.uiButtonCategory1.PressedBackground.Gradient = new GradientColor(Color.FromArgb(0xff, 0xff, 0xc0), Color.FromArgb(0xff, 0xff, 0x80), Color.FromArgb(0xff, 0xff, 0x80), Color.Yellow, 50, 50, FillDirection.TopToBottom);
             this.uiButtonCategory1.PressedText.ForeColor = Color.Black;
-            ((Resco.UIElements.UIElement)this.uiButtonCategory1).TabIndex = 3;
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory1).Tag = "10";
-            ((Resco.UIElements.UIControl)this.uiButtonCategory1).Text = "Category 1";
-            ((Resco.UIElements.UIElement)this.uiButtonCategory1).Click += new UIMouseEventHandler(this.CategoryClick);
-            ((Resco.UIElements.UIControl)this.uiButtonCategory2).Font = new Font("Tahoma", 12F, FontStyle.Regular);
-            ((Resco.UIElements.UIElement)this.uiButtonCategory2).IsFocusable = false;
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory2).Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, 0x290, 0x98, 0, 0, 0x7d, 0x2d);
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory2).Name = "uiButtonCategory2";
+            this.uiButtonCategory1.TabIndex = 3;
+            this.uiButtonCategory1.Tag = "10";
+            this.uiButtonCategory1.Text = "Category 1";
+            this.uiButtonCategory1.Click += new UIMouseEventHandler(this.CategoryClick);
+            this.uiButtonCategory2.Font = new Font("Tahoma", 12F, FontStyle.Regular);
+            this.uiButtonCategory2.IsFocusable = false;
+            this.uiButtonCategory2.Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, 0x290, 0x98, 0, 0, 0x7d, 0x2d);
+            this.uiButtonCategory2.Name = "uiButtonCategory2";
             this.uiButtonCategory2.PressedBackground.Gradient = new GradientColor(Color.FromArgb(0xff, 0xc0, 0xc0), Color.FromArgb(0xff, 0x80, 0x80), Color.FromArgb(0xff, 0x80, 0x80), Color.Red, 50, 50, FillDirection.TopToBottom);
             this.uiButtonCategory2.PressedText.ForeColor = Color.Black;
-            ((Resco.UIElements.UIElement)this.uiButtonCategory2).TabIndex = 4;
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory2).Tag = "11";
-            ((Resco.UIElements.UIControl)this.uiButtonCategory2).Text = "Category 2";
-            ((Resco.UIElements.UIElement)this.uiButtonCategory2).Click += new UIMouseEventHandler(this.CategoryClick);
-            ((Resco.UIElements.UIControl)this.uiButtonCategory3).Font = new Font("Tahoma", 12F, FontStyle.Regular);
-            ((Resco.UIElements.UIElement)this.uiButtonCategory3).IsFocusable = false;
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory3).Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, 0x290, 0xd9, 0, 0, 0x7d, 0x2d);
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory3).Name = "uiButtonCategory3";
+            this.uiButtonCategory2.TabIndex = 4;
+            this.uiButtonCategory2.Tag = "11";
+            this.uiButtonCategory2.Text = "Category 2";
+            this.uiButtonCategory2.Click += new UIMouseEventHandler(this.CategoryClick);
+            this.uiButtonCategory3.Font = new Font("Tahoma", 12F, FontStyle.Regular);
+            this.uiButtonCategory3.IsFocusable = false;
+            this.uiButtonCategory3.Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, 0x290, 0xd9, 0, 0, 0x7d, 0x2d);
+            this.uiButtonCategory3.Name = "uiButtonCategory3";
             this.uiButtonCategory3.PressedBackground.Gradient = new GradientColor(Color.FromArgb(0xc0, 0xff, 0xc0), Color.FromArgb(0x80, 0xff, 0x80), Color.FromArgb(0x80, 0xff, 0x80), Color.FromArgb(0, 0xc0, 0), 50, 50, FillDirection.TopToBottom);
             this.uiButtonCategory3.PressedText.ForeColor = ((Color) SystemColors.ControlText);
-            ((Resco.UIElements.UIElement)this.uiButtonCategory3).TabIndex = 5;
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory3).Tag = "12";
-            ((Resco.UIElements.UIControl)this.uiButtonCategory3).Text = "Category 3";
-            ((Resco.UIElements.UIElement)this.uiButtonCategory3).Click += new UIMouseEventHandler(this.CategoryClick);
-            ((Resco.UIElements.UIControl)this.uiButtonCategory4).Font = new Font("Tahoma", 12F, FontStyle.Regular);
-            ((Resco.UIElements.UIElement)this.uiButtonCategory4).IsFocusable = false;
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory4).Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, 0x290, 0x11b, 0, 0, 0x7d, 0x2d);
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory4).Name = "uiButtonCategory4";
+            this.uiButtonCategory3.TabIndex = 5;
+            this.uiButtonCategory3.Tag = "12";
+            this.uiButtonCategory3.Text = "Category 3";
+            this.uiButtonCategory3.Click += new UIMouseEventHandler(this.CategoryClick);
+            this.uiButtonCategory4.Font = new Font("Tahoma", 12F, FontStyle.Regular);
+            this.uiButtonCategory4.IsFocusable = false;
+            this.uiButtonCategory4.Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, 0x290, 0x11b, 0, 0, 0x7d, 0x2d);
+            this.uiButtonCategory4.Name = "uiButtonCategory4";
             this.uiButtonCategory4.PressedBackground.Gradient = new GradientColor(Color.FromArgb(0xc0, 0xff, 0xff), Color.FromArgb(0x80, 0xff, 0xff), Color.FromArgb(0x80, 0xff, 0xff), Color.Cyan, 50, 50, FillDirection.TopToBottom);
             this.uiButtonCategory4.PressedText.ForeColor = Color.Black;
-            ((Resco.UIElements.UIElement)this.uiButtonCategory4).TabIndex = 6;
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory4).Tag = "13";
-            ((Resco.UIElements.UIControl)this.uiButtonCategory4).Text = "Category 4";
-            ((Resco.UIElements.UIElement)this.uiButtonCategory4).Click += new UIMouseEventHandler(this.CategoryClick);
-            ((Resco.UIElements.UIControl)this.uiButtonCategory5).Font = new Font("Tahoma", 12F, FontStyle.Regular);
-            ((Resco.UIElements.UIElement)this.uiButtonCategory5).IsFocusable = false;
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory5).Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, 0x290, 0x15c, 0, 0, 0x7d, 0x2d);
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory5).Name = "uiButtonCategory5";
+            this.uiButtonCategory4.TabIndex = 6;
+            this.uiButtonCategory4.Tag = "13";
+            this.uiButtonCategory4.Text = "Category 4";
+            this.uiButtonCategory4.Click += new UIMouseEventHandler(this.CategoryClick);
+            this.uiButtonCategory5.Font = new Font("Tahoma", 12F, FontStyle.Regular);
+            this.uiButtonCategory5.IsFocusable = false;
+            this.uiButtonCategory5.Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, 0x290, 0x15c, 0, 0, 0x7d, 0x2d);
+            this.uiButtonCategory5.Name = "uiButtonCategory5";
             this.uiButtonCategory5.PressedBackground.Gradient = new GradientColor(Color.NavajoWhite, Color.Orange, Color.Orange, Color.DarkOrange, 50, 50, FillDirection.TopToBottom);
             this.uiButtonCategory5.PressedText.ForeColor = Color.Black;
-            ((Resco.UIElements.UIElement)this.uiButtonCategory5).TabIndex = 7;
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory5).Tag = "14";
-            ((Resco.UIElements.UIControl)this.uiButtonCategory5).Text = "Category 5";
-            ((Resco.UIElements.UIElement)this.uiButtonCategory5).Click += new UIMouseEventHandler(this.CategoryClick);
-            ((Resco.UIElements.UIControl)this.uiLabelTime).Font = new Font("Tahoma", 10F, FontStyle.Bold);
-            ((Resco.UIElements.UIRectangle)this.uiLabelTime).Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, 0x13, 460, 0, 0, 0x8e, 0x11);
-            ((Resco.UIElements.UIRectangle)this.uiLabelTime).Name = "uiLabelTime";
-            ((Resco.UIElements.UIElement)this.uiLabelTime).TabIndex = 9;
-            ((Resco.UIElements.UIControl)this.uiLabelTime).Text = "12:00 AM   01/04/13";
-            ((Resco.UIElements.UIControl)this.uiLabelStatus).Font = new Font("Tahoma", 10F, FontStyle.Bold);
-            ((Resco.UIElements.UIRectangle)this.uiLabelStatus).Layout = new ElementLayout(HAlignment.Right, VAlignment.Top, 0, 460, 160, 0, 0x2b, 0x11);
-            ((Resco.UIElements.UIRectangle)this.uiLabelStatus).Name = "uiLabelStatus";
-            ((Resco.UIElements.UIElement)this.uiLabelStatus).TabIndex = 10;
-            ((Resco.UIElements.UIControl)this.uiLabelStatus).Text = "Status";
+            this.uiButtonCategory5.TabIndex = 7;
+            this.uiButtonCategory5.Tag = "14";
+            this.uiButtonCategory5.Text = "Category 5";
+            this.uiButtonCategory5.Click += new UIMouseEventHandler(this.CategoryClick);
+            this.uiLabelTime.Font = new Font("Tahoma", 10F, FontStyle.Bold);
+            this.uiLabelTime.Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, 0x13, 460, 0, 0, 0x8e, 0x11);
+            this.uiLabelTime.Name = "uiLabelTime";
+            this.uiLabelTime.TabIndex = 9;
+            this.uiLabelTime.Text = "12:00 AM   01/04/13";
+            this.uiLabelStatus.Font = new Font("Tahoma", 10F, FontStyle.Bold);
+            this.uiLabelStatus.Layout = new ElementLayout(HAlignment.Right, VAlignment.Top, 0, 460, 160, 0, 0x2b, 0x11);
+            this.uiLabelStatus.Name = "uiLabelStatus";
+            this.uiLabelStatus.TabIndex = 10;
+            this.uiLabelStatus.Text = "Status";
             this.timer1.Enabled = true;
             this.timer1.Interval = 0x3e8;
             this.timer1.Tick += new EventHandler(this.timer1_Tick);
-            ((Resco.UIElements.UIControl)this.uiButtonCategory6).Font = new Font("Tahoma", 12F, FontStyle.Regular);
-            ((Resco.UIElements.UIElement)this.uiButtonCategory6).IsFocusable = false;
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory6).Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, 0x290, 0x19d, 0, 0, 0x7d, 0x2d);
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory6).Name = "uiButtonCategory6";
+            this.uiButtonCategory6.Font = new Font("Tahoma", 12F, FontStyle.Regular);
+            this.uiButtonCategory6.IsFocusable = false;
+            this.uiButtonCategory6.Layout = new ElementLayout(HAlignment.Left, VAlignment.Top, 0x290, 0x19d, 0, 0, 0x7d, 0x2d);
+            this.uiButtonCategory6.Name = "uiButtonCategory6";
             this.uiButtonCategory6.PressedBackground.Gradient = new GradientColor(Color.NavajoWhite, Color.Orange, Color.Orange, Color.DarkOrange, 50, 50, FillDirection.TopToBottom);
             this.uiButtonCategory6.PressedText.ForeColor = Color.Black;
-            ((Resco.UIElements.UIElement)this.uiButtonCategory6).TabIndex = 7;
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory6).Tag = "14";
-            ((Resco.UIElements.UIControl)this.uiButtonCategory6).Text = "Category 6";
-            ((Resco.UIElements.UIElement)this.uiButtonCategory6).Click += new UIMouseEventHandler(this.CategoryClick);
+            this.uiButtonCategory6.TabIndex = 7;
+            this.uiButtonCategory6.Tag = "14";
+            this.uiButtonCategory6.Text = "Category 6";
+            this.uiButtonCategory6.Click += new UIMouseEventHandler(this.CategoryClick);
             base.AutoScaleDimensions = new SizeF(96F, 96F);
             this.AutoScaleMode = AutoScaleMode.Dpi;
             base.ClientSize = new Size(800, 480);
@@ -441,39 +441,39 @@ namespace LandeLio
             FMColor fmColor = new FMColor(FMColor.FMC.Yellow);
 
             // custom category colors, by button number, from server. yellow = btn 1, red = btn 2, green = btn 3, cyan = btn 4... they are not customizable yet at that level.
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory1).BackgroundGradient = fmColor.GetCategoryButtonGradient();
+            this.uiButtonCategory1.BackgroundGradient = fmColor.GetCategoryButtonGradient();
             this.uiButtonCategory1.PressedBackground.Gradient = fmColor.GetCategoryButtonPressedGradient();
-            ((Resco.UIElements.UIControl)this.uiButtonCategory1).ForeColor = fmColor.GetCategoryButtonTextForeColor();
+            this.uiButtonCategory1.ForeColor = fmColor.GetCategoryButtonTextForeColor();
             this.uiButtonCategory1.PressedText.ForeColor = fmColor.GetCategoryButtonPressedTextForeColor();
 
             fmColor.NewColor(FMColor.FMC.Red);
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory2).BackgroundGradient = fmColor.GetCategoryButtonGradient();
+            this.uiButtonCategory2.BackgroundGradient = fmColor.GetCategoryButtonGradient();
             this.uiButtonCategory2.PressedBackground.Gradient = fmColor.GetCategoryButtonPressedGradient();
-            ((Resco.UIElements.UIControl)this.uiButtonCategory2).ForeColor = fmColor.GetCategoryButtonTextForeColor();
+            this.uiButtonCategory2.ForeColor = fmColor.GetCategoryButtonTextForeColor();
             this.uiButtonCategory2.PressedText.ForeColor = fmColor.GetCategoryButtonPressedTextForeColor();
 
             fmColor.NewColor(FMColor.FMC.Green);
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory3).BackgroundGradient = fmColor.GetCategoryButtonGradient();
+            this.uiButtonCategory3.BackgroundGradient = fmColor.GetCategoryButtonGradient();
             this.uiButtonCategory3.PressedBackground.Gradient = fmColor.GetCategoryButtonPressedGradient();
-            ((Resco.UIElements.UIControl)this.uiButtonCategory3).ForeColor = fmColor.GetCategoryButtonTextForeColor();
+            this.uiButtonCategory3.ForeColor = fmColor.GetCategoryButtonTextForeColor();
             this.uiButtonCategory3.PressedText.ForeColor = fmColor.GetCategoryButtonPressedTextForeColor();
 
             fmColor.NewColor(FMColor.FMC.Cyan);
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory4).BackgroundGradient = fmColor.GetCategoryButtonGradient();
+            this.uiButtonCategory4.BackgroundGradient = fmColor.GetCategoryButtonGradient();
             this.uiButtonCategory4.PressedBackground.Gradient = fmColor.GetCategoryButtonPressedGradient();
-            ((Resco.UIElements.UIControl)this.uiButtonCategory4).ForeColor = fmColor.GetCategoryButtonTextForeColor();
+            this.uiButtonCategory4.ForeColor = fmColor.GetCategoryButtonTextForeColor();
             this.uiButtonCategory4.PressedText.ForeColor = fmColor.GetCategoryButtonPressedTextForeColor();
 
             fmColor.NewColor(FMColor.FMC.Orange);
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory5).BackgroundGradient = fmColor.GetCategoryButtonGradient();
+            this.uiButtonCategory5.BackgroundGradient = fmColor.GetCategoryButtonGradient();
             this.uiButtonCategory5.PressedBackground.Gradient = fmColor.GetCategoryButtonPressedGradient();
-            ((Resco.UIElements.UIControl)this.uiButtonCategory5).ForeColor = fmColor.GetCategoryButtonTextForeColor();
+            this.uiButtonCategory5.ForeColor = fmColor.GetCategoryButtonTextForeColor();
             this.uiButtonCategory5.PressedText.ForeColor = fmColor.GetCategoryButtonPressedTextForeColor();
 
             fmColor.NewColor(FMColor.FMC.Grape);
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory6).BackgroundGradient = fmColor.GetCategoryButtonGradient();
+            this.uiButtonCategory6.BackgroundGradient = fmColor.GetCategoryButtonGradient();
             this.uiButtonCategory6.PressedBackground.Gradient = fmColor.GetCategoryButtonPressedGradient();
-            ((Resco.UIElements.UIControl)this.uiButtonCategory6).ForeColor = fmColor.GetCategoryButtonTextForeColor();
+            this.uiButtonCategory6.ForeColor = fmColor.GetCategoryButtonTextForeColor();
             this.uiButtonCategory6.PressedText.ForeColor = fmColor.GetCategoryButtonPressedTextForeColor();
 
         }
@@ -482,21 +482,21 @@ namespace LandeLio
             // auxiliary button labels, from server
             if (OperatorLanguage == OpLang.Primary)
             {
-                ((Resco.UIElements.UIControl)this.uiButtonCategory1).Text = FormMain.pd.GetCategoryField(0, "lang1_btn_name");
-                ((Resco.UIElements.UIControl)this.uiButtonCategory2).Text = FormMain.pd.GetCategoryField(1, "lang1_btn_name");
-                ((Resco.UIElements.UIControl)this.uiButtonCategory3).Text = FormMain.pd.GetCategoryField(2, "lang1_btn_name");
-                ((Resco.UIElements.UIControl)this.uiButtonCategory4).Text = FormMain.pd.GetCategoryField(3, "lang1_btn_name");
-                ((Resco.UIElements.UIControl)this.uiButtonCategory5).Text = FormMain.pd.GetCategoryField(4, "lang1_btn_name");
-                ((Resco.UIElements.UIControl)this.uiButtonCategory6).Text = FormMain.pd.GetCategoryField(5, "lang1_btn_name");
+                this.uiButtonCategory1.Text = FormMain.pd.GetCategoryField(0, "lang1_btn_name");
+                this.uiButtonCategory2.Text = FormMain.pd.GetCategoryField(1, "lang1_btn_name");
+                this.uiButtonCategory3.Text = FormMain.pd.GetCategoryField(2, "lang1_btn_name");
+                this.uiButtonCategory4.Text = FormMain.pd.GetCategoryField(3, "lang1_btn_name");
+                this.uiButtonCategory5.Text = FormMain.pd.GetCategoryField(4, "lang1_btn_name");
+                this.uiButtonCategory6.Text = FormMain.pd.GetCategoryField(5, "lang1_btn_name");
             }
             else
             {
-                ((Resco.UIElements.UIControl)this.uiButtonCategory1).Text = FormMain.pd.GetCategoryField(0, "lang2_btn_name");
-                ((Resco.UIElements.UIControl)this.uiButtonCategory2).Text = FormMain.pd.GetCategoryField(1, "lang2_btn_name");
-                ((Resco.UIElements.UIControl)this.uiButtonCategory3).Text = FormMain.pd.GetCategoryField(2, "lang2_btn_name");
-                ((Resco.UIElements.UIControl)this.uiButtonCategory4).Text = FormMain.pd.GetCategoryField(3, "lang2_btn_name");
-                ((Resco.UIElements.UIControl)this.uiButtonCategory5).Text = FormMain.pd.GetCategoryField(4, "lang2_btn_name");
-                ((Resco.UIElements.UIControl)this.uiButtonCategory6).Text = FormMain.pd.GetCategoryField(5, "lang2_btn_name");
+                this.uiButtonCategory1.Text = FormMain.pd.GetCategoryField(0, "lang2_btn_name");
+                this.uiButtonCategory2.Text = FormMain.pd.GetCategoryField(1, "lang2_btn_name");
+                this.uiButtonCategory3.Text = FormMain.pd.GetCategoryField(2, "lang2_btn_name");
+                this.uiButtonCategory4.Text = FormMain.pd.GetCategoryField(3, "lang2_btn_name");
+                this.uiButtonCategory5.Text = FormMain.pd.GetCategoryField(4, "lang2_btn_name");
+                this.uiButtonCategory6.Text = FormMain.pd.GetCategoryField(5, "lang2_btn_name");
             }
 
         }
@@ -529,11 +529,11 @@ namespace LandeLio
                     break;
             }
 
-            ((Resco.UIElements.UIRectangle)this.uiTabPanel1).BackgroundGradient = fmColor.GetTabPanelGradient();
+            this.uiTabPanel1.BackgroundGradient = fmColor.GetTabPanelGradient();
             this.uiTabPanel1.Toolbar.ItemTemplate.PressedBackground.Gradient = fmColor.GetToolbarPressedGradient();
-            ((Resco.UIElements.UIRectangle)this.uiTabPanel1.Toolbar.ItemTemplate).BackgroundGradient = fmColor.GetToolbarGradient();
+            this.uiTabPanel1.Toolbar.ItemTemplate.BackgroundGradient = fmColor.GetToolbarGradient();
     
-            ((Resco.UIElements.UIControl)this.uiTabPanel1.Toolbar.ItemTemplate).ForeColor = fmColor.GetToolbarTextForeColor();
+            this.uiTabPanel1.Toolbar.ItemTemplate.ForeColor = fmColor.GetToolbarTextForeColor();
             this.uiTabPanel1.Toolbar.ItemTemplate.PressedText.ForeColor = fmColor.GetToolbarPressedTextForeColor();
 
             int tabNum;
@@ -550,91 +550,91 @@ namespace LandeLio
                 {
                     case 1:
                         if (OperatorLanguage == OpLang.Primary)
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang1_tab1");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang1_tab1");
                         else
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang2_tab1");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang2_tab1");
                         break;
 
                     case 2:
                         if (OperatorLanguage == OpLang.Primary)
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang1_tab2");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang1_tab2");
                         else
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang2_tab2");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang2_tab2");
                         break;
 
                     case 3:
                         if (OperatorLanguage == OpLang.Primary)
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang1_tab3");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang1_tab3");
                         else
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang2_tab3");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang2_tab3");
                         break;
 
                     case 4:
                         if (OperatorLanguage == OpLang.Primary)
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang1_tab4");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang1_tab4");
                         else
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang2_tab4");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang2_tab4");
                         break;
 
                     case 5:
                         if (OperatorLanguage == OpLang.Primary)
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang1_tab5");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang1_tab5");
                         else
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang2_tab5");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang2_tab5");
                         break;
 
                     case 6:
                         if (OperatorLanguage == OpLang.Primary)
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang1_tab6");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang1_tab6");
                         else
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang2_tab6");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang2_tab6");
                         break;
 
                     case 7:
                         if (OperatorLanguage == OpLang.Primary)
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang1_tab7");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang1_tab7");
                         else
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang2_tab7");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang2_tab7");
                         break;
 
                     case 8:
                         if (OperatorLanguage == OpLang.Primary)
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang1_tab8");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang1_tab8");
                         else
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang2_tab8");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang2_tab8");
                         break;
 
                     case 9:
                         if (OperatorLanguage == OpLang.Primary)
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang1_tab9");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang1_tab9");
                         else
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang2_tab9");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang2_tab9");
                         break;
 
                     case 10:
                         if (OperatorLanguage == OpLang.Primary)
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang1_tab10");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang1_tab10");
                         else
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang2_tab10");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang2_tab10");
                         break;
 
                     case 11:
                         if (OperatorLanguage == OpLang.Primary)
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang1_tab11");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang1_tab11");
                         else
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang2_tab11");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang2_tab11");
                         break;
 
                     case 12:
                         if (OperatorLanguage == OpLang.Primary)
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang1_tab12");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang1_tab12");
                         else
-                            ((Resco.UIElements.UIControl)tp).Text = FormMain.pd.GetCategoryField(category, "lang2_tab12");
+                            tp.Text = FormMain.pd.GetCategoryField(category, "lang2_tab12");
                         break;
 
                     // Beyond tab 12 no name column exists, so the page shows its number.
                     default:
-                        ((Resco.UIElements.UIControl)tp).Text = string.Format("{0}", tabNum);
+                        tp.Text = string.Format("{0}", tabNum);
                         break;
                 }
                 tabNum++;
@@ -653,7 +653,7 @@ namespace LandeLio
                 // within tab set A.
                 foreach (UIButton theControl in theTab.Children.OfType<UIButton>())
                 {
-                    int button = (int)((Resco.UIElements.UIRectangle)theControl).Tag - 100;
+                    int button = (int)theControl.Tag - 100;
                     // Converts the set A index to the product index within the category: the same
                     // index in set A, or index + 96 in set B.
                     if (tabGroup == 1)
@@ -670,9 +670,9 @@ namespace LandeLio
         private void LoadButtonText(UIButton uiButton, int category, int button)
         {
             if (OperatorLanguage == OpLang.Primary)
-                ((Resco.UIElements.UIControl)uiButton).Text = FormMain.pd.GetProductField(category, button, "lang1_btn_name");
+                uiButton.Text = FormMain.pd.GetProductField(category, button, "lang1_btn_name");
             else
-                ((Resco.UIElements.UIControl)uiButton).Text = FormMain.pd.GetProductField(category, button, "lang2_btn_name");
+                uiButton.Text = FormMain.pd.GetProductField(category, button, "lang2_btn_name");
         }
 
         private void UpdateButtonEnable(UIButton uiButton, int category, int button)
@@ -690,10 +690,10 @@ namespace LandeLio
             // The button is disabled if it is empty while empty buttons are barred, or timed while
             // timed buttons are barred. Otherwise it is re-enabled, so a button reused for another
             // category or language doesn't stay disabled.
-            if ((disableEmptyButtons && (((Resco.UIElements.UIControl)uiButton).Text.Length==0)) || (disableTimedButtons && (timed==true)))
-                ((Resco.UIElements.UIElement)uiButton).Enabled = false;
+            if ((disableEmptyButtons && (uiButton.Text.Length==0)) || (disableTimedButtons && (timed==true)))
+                uiButton.Enabled = false;
             else
-                ((Resco.UIElements.UIElement)uiButton).Enabled = true;
+                uiButton.Enabled = true;
         }
 
         private void uiButtonLang_Click(object sender, UIMouseEventArgs e)
@@ -729,9 +729,9 @@ namespace LandeLio
             // This replaces the status text set at load with the employee label in the current
             // language.
             if (OperatorLanguage == OpLang.Primary)
-                ((Resco.UIElements.UIControl)this.uiLabelStatus).Text = LS.Get(LS.Selector.Primary, LS.Str.Employee) + " " + FormMain.EmployeeID;
+                this.uiLabelStatus.Text = LS.Get(LS.Selector.Primary, LS.Str.Employee) + " " + FormMain.EmployeeID;
             else
-                ((Resco.UIElements.UIControl)this.uiLabelStatus).Text = LS.Get(LS.Selector.Alternate, LS.Str.Employee) + " " + FormMain.EmployeeID;
+                this.uiLabelStatus.Text = LS.Get(LS.Selector.Alternate, LS.Str.Employee) + " " + FormMain.EmployeeID;
         }
 
         private void UpdateLanguageToggleButton()
@@ -740,14 +740,14 @@ namespace LandeLio
 
             // Acts only when the setting differs from the current visibility, so repeated
             // activations don't reload the buttons.
-            if (alternateButtonNames != ((Resco.UIElements.UIRectangle)this.uiButtonLang).Visible)
+            if (alternateButtonNames != this.uiButtonLang.Visible)
             {
-                ((Resco.UIElements.UIRectangle)this.uiButtonLang).Visible = alternateButtonNames;
+                this.uiButtonLang.Visible = alternateButtonNames;
                 // With the language button hidden, the option button takes the category-button
                 // width (125) to fill its space. Otherwise it keeps the language-button width
                 // (55).
-                int width = ((!alternateButtonNames) ? ((Resco.UIElements.UIRectangle)this.uiButtonCategory1).Size. Width : ((Resco.UIElements.UIRectangle)this.uiButtonLang).Size.Width);
-                ((Resco.UIElements.UIRectangle)this.uiButtonOptionMenu).Size = new Size(width, ((Resco.UIElements.UIRectangle)this.uiButtonOptionMenu).Size.Height);
+                int width = ((!alternateButtonNames) ? this.uiButtonCategory1.Size. Width : this.uiButtonLang.Size.Width);
+                this.uiButtonOptionMenu.Size = new Size(width, this.uiButtonOptionMenu.Size.Height);
                 // If alternate names are turned off while the alternate language is showing, the
                 // form falls back to primary and reloads all texts.
                 if ((!alternateButtonNames) && (OperatorLanguage != OpLang.Primary))
@@ -846,12 +846,12 @@ namespace LandeLio
             UpdateTabs();
             LoadButtonDescriptions();               // product buttons, from server
 
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory1).Visible = (FormMain.pd.CategoryCount >= 1);
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory2).Visible = (FormMain.pd.CategoryCount >= 2);
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory3).Visible = (FormMain.pd.CategoryCount >= 3);
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory4).Visible = (FormMain.pd.CategoryCount >= 4);
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory5).Visible = (FormMain.pd.CategoryCount >= 5);
-            ((Resco.UIElements.UIRectangle)this.uiButtonCategory6).Visible = (FormMain.pd.CategoryCount >= 6);
+            this.uiButtonCategory1.Visible = (FormMain.pd.CategoryCount >= 1);
+            this.uiButtonCategory2.Visible = (FormMain.pd.CategoryCount >= 2);
+            this.uiButtonCategory3.Visible = (FormMain.pd.CategoryCount >= 3);
+            this.uiButtonCategory4.Visible = (FormMain.pd.CategoryCount >= 4);
+            this.uiButtonCategory5.Visible = (FormMain.pd.CategoryCount >= 5);
+            this.uiButtonCategory6.Visible = (FormMain.pd.CategoryCount >= 6);
         }
 
         private void timer1_Tick(object sender, EventArgs e)
@@ -860,8 +860,8 @@ namespace LandeLio
             this.timer1.Enabled = false;
             string s = Seltara.TimeAPI.Now.ToString(this.timeDateFormat);
             // The label is written only when the text changes, which avoids redrawing every tick.
-            if (((Resco.UIElements.UIControl)this.uiLabelTime).Text != s)
-                ((Resco.UIElements.UIControl)this.uiLabelTime).Text = s;
+            if (this.uiLabelTime.Text != s)
+                this.uiLabelTime.Text = s;
             this.timer1.Enabled = true; 
         }
     }
