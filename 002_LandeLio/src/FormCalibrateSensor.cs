@@ -39,7 +39,7 @@ namespace LandeLio
 
             // Workaround for the 9412 (only have one printer), we won't
             // calibrate the right sensor since there is none
-            if (FormMain.PrinterCount == 0)
+            if (FormMain.PrinterCount == FormMain.PrinterType.SinglePrinter)
             {
                 uiButtonCalibrateRightSensor.Visible = false;
                 // Re-centers the two remaining buttons on the 800-wide row. Cancel spans 225 to

@@ -319,9 +319,9 @@ namespace LandeLio
         /// <param name="e">The event parameters.</param>
         private void FormDiagnosticLabels_Load(object sender, EventArgs e)
         {
-            // With no printer the Left/Right picker is hidden and userSelectedPrinter stays at its
+            // With one printer the Left/Right picker is hidden and userSelectedPrinter stays at its
             // constructor value of 1, so every print goes to printer 1.
-            if (FormMain.PrinterCount == 0)
+            if (FormMain.PrinterCount == FormMain.PrinterType.SinglePrinter)
             {
                 this.uiButtonLeftPrinter.Visible = false;
                 this.uiButtonRightPrinter.Visible = false;

@@ -90,7 +90,7 @@ namespace LandeLio
             //
             // Added for feed test purposes
             //
-            if (FormMain.PrinterCount == 0)
+            if (FormMain.PrinterCount == FormMain.PrinterType.SinglePrinter)
             {
                 uiButtonFeed1.Image = LandeLio.Properties.Resources.Feed_Button;
                 uiButtonFeed2.Visible = false;

@@ -265,9 +265,9 @@ namespace LandeLio
             // overwrites the first button's text.
             LoadStrings();
 
-            if (FormMain.PrinterCount == 0)
+            if (FormMain.PrinterCount == FormMain.PrinterType.SinglePrinter)
             {
-                // With a count of 0, the first button gets the generic supply-loading text instead
+                // On a single-printer machine the first button gets the generic supply-loading text instead
                 // of "Left Printer", and the same string becomes the form title.
                 uiButtonSupplyLoadingP1.Text = this.Text = LS.Get(langSelect, LS.Str.SupplyLoading);
                 uiButtonSupplyLoadingP2.Visible = false;

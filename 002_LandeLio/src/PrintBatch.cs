@@ -32,7 +32,7 @@ namespace LandeLio
                 string[] printData = BuildPrintData(fmt, job.Category, job.Button, job.Quantity, job.ProductDataRecord);
 
                 int printer = 1;
-                if (FormMain.PrinterCount == 0) //none
+                if (FormMain.PrinterCount == FormMain.PrinterType.SinglePrinter)
                     printer = 1;
                 else
                 {
