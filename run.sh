@@ -12,8 +12,8 @@ out=${BUILD_ROOT:-$repo}
 export MONO_IOMAP=all XDG_CONFIG_HOME="/Application Data" PATH="/Windows:$PATH"
 
 bin() { if [ -n "${BUILD_ROOT:-}" ]; then echo "$BUILD_ROOT/bin/$1/Debug"; else echo "$repo/$2/bin/Debug"; fi; }
-app=$(bin LandeLio 002_LandeLio)
-launcher=$(bin FMUpdate 001_FMUpdate)
+app=$(bin LandeLio LandeLio)
+launcher=$(bin FMUpdate FMUpdate)
 
 build() { dotnet build "$repo/${1:-tests/LandeLio.Tests/LandeLio.Tests.csproj}" -v q -nologo | grep -E "error|warning MSB" || true; }
 
@@ -54,7 +54,7 @@ test)
 	exit $rc
 	;;
 landelio|fmupdate)
-	[ -e "$app/LandeLio.exe" ] || { build 002_LandeLio/LandeLio.csproj; build 001_FMUpdate/FMUpdate.csproj; build stubs/RegistrySeed/RegistrySeed.csproj; }
+	[ -e "$app/LandeLio.exe" ] || { build LandeLio/LandeLio.csproj; build FMUpdate/FMUpdate.csproj; build stubs/RegistrySeed/RegistrySeed.csproj; }
 	display wm
 	device
 	rm -f /Windows/reset.request
